@@ -95,6 +95,40 @@ namespace EllaNex.EvvinexCharts
 
 
 		/// <summary>
+		/// Creates an empty graph with settings that
+		/// draw a readable chart
+		/// </summary>
+		public TwoDLineGraph()
+		{
+			YSeries = new ArrayList();
+			PointClicked = new double[2];
+
+			BackGround = Color.White;
+			AxesColor = Color.Black;
+			TitColor = Color.Black;
+			SubTitColor = Color.DimGray;
+			LegColor = Color.White;
+
+			GraphTitle = "";
+			GraphSubTitle = "";
+			GraphXAxisLabel = "";
+			GraphYAxisLabel = "";
+
+			// Sets the subtitle font too
+			TitleFont = new Font(FontFamily.GenericSansSerif.Name, 16, FontStyle.Bold, GraphicsUnit.Pixel);
+			TitFormat = new StringFormat(StringFormatFlags.NoWrap);
+			TitFormat.Alignment = StringAlignment.Center;
+			TitFormat.Trimming = StringTrimming.EllipsisCharacter;
+			SubTitFormat = new StringFormat(TitFormat);
+
+			m_AutoScale = true;
+			LP = LegendPosition.NE;
+			LegSizeX = 100;
+			LegAlpha = 180;
+		}
+
+
+		/// <summary>
 		/// Sets the x values for the graph
 		/// (Required for graphing)
 		/// </summary>
@@ -157,10 +191,13 @@ namespace EllaNex.EvvinexCharts
 
 			YSeries.Add(newSeries);
 
-			// Unlike the X range, the Y draw range is recomputed on every added series, whether or
-			// not AutoScale is on.
-			MaxYDraw = FindYMax(YSeries);
-			MinYDraw = FindYMin(YSeries);		
+			// As for the X range, the Y draw range is recomputed from the data only while AutoScale
+			// is on.
+			if(AutoScale)
+			{
+				MaxYDraw = FindYMax(YSeries);
+				MinYDraw = FindYMin(YSeries);
+			}
 		}
 
 
@@ -174,10 +211,12 @@ namespace EllaNex.EvvinexCharts
 			for(int i=0; i<YSeries.Count; i++)
 			{
 				// Only the first series with a matching name is removed. The Y draw range is not
-				// recomputed here.
+				// recomputed here. A clicked point is forgotten, as it may have been the removed
+				// series'.
 				if(((LineSeries)YSeries[i]).Name.CompareTo(name) == 0)
 				{
 					YSeries.RemoveAt(i);
+					MouseClicked = false;
 					return true;
 				}
 			}
@@ -440,11 +479,11 @@ namespace EllaNex.EvvinexCharts
 
 			LineSeries tSeries;
 
-			// Find range of values to scale
-			double xPointMin = FindXMin(XPoints);
-			double xPointMax = FindXMax(XPoints);
-			double yPointMin = FindYMin(YSeries);
-			double yPointMax = FindYMax(YSeries);
+			// Range of values to scale: the one the graph is drawn with
+			double xPointMin = MinXDraw;
+			double xPointMax = MaxXDraw;
+			double yPointMin = MinYDraw;
+			double yPointMax = MaxYDraw;
 
 			// X Cooridates (Same for all series)
 
@@ -501,6 +540,81 @@ namespace EllaNex.EvvinexCharts
 			Coords = tempCoord;
 			MouseClicked = true;
 			
+		}
+
+
+		/// <summary>
+		/// Sets where the coordinates of the
+		/// clicked point are drawn
+		/// </summary>
+		/// <param name="x">x coord where the mouse was released</param>
+		/// <param name="y">y coord where the mouse was released</param>
+
+		public void MouseUp(int x, int y)
+		{
+			CoordLabelPoint = new Point(x, y);
+		}
+
+
+		/// <summary>
+		/// Draws the graph over the visible clip bounds
+		/// </summary>
+		/// <param name="g">Graphics to draw on</param>
+
+		public void Paint(Graphics g)
+		{
+			g.FillRectangle(new SolidBrush(BackGround), g.VisibleClipBounds);
+
+			// A series that does not line up with the x values
+			// is reported instead of the graph
+			string mismatch = GraphCommon.Mismatched(YSeries, XPoints);
+			if(mismatch != null)
+			{
+				ShowSizeMismatch(mismatch, g);
+				return;
+			}
+
+			Rectangle plot = GraphCommon.PaintFrame(g, GraphTitle, TitFont, TitColor, TitFormat, GraphSubTitle, SubTitFont, SubTitColor, SubTitFormat, GraphXAxisLabel, GraphYAxisLabel, AxesColor, out TitRectangle, out SubTitRectangle);
+			GraphOrigin = new Point(plot.Left, plot.Bottom);
+			GraphExtent = new Point(plot.Right, plot.Top);
+			AxesOrigin = GraphOrigin;
+
+			// An empty range is drawn one unit wide
+			double xSpan = (MaxXDraw > MinXDraw) ? MaxXDraw - MinXDraw : 1;
+			double ySpan = (MaxYDraw > MinYDraw) ? MaxYDraw - MinYDraw : 1;
+			GraphCommon.PaintAxis(g, false, MinXDraw, xSpan, AxesOrigin, GraphExtent, AxesColor, Grid);
+			GraphCommon.PaintAxis(g, true, MinYDraw, ySpan, AxesOrigin, GraphExtent, AxesColor, Grid);
+
+			// A range set by hand may leave data outside the plot,
+			// so the series are then cut at its edges
+			GraphicsState state = g.Save();
+			if(!AutoScale)
+				g.IntersectClip(plot);
+
+			for(int j=0; j<YSeries.Count; j++)
+			{
+				LineSeries tSeries = (LineSeries)YSeries[j];
+				PointF[] points = GraphCommon.SeriesPoints(XPoints, tSeries, MinXDraw, xSpan, MinYDraw, ySpan, GraphOrigin, GraphExtent);
+				Pen tPen = new Pen(tSeries.Color, tSeries.Thickness);
+
+				if(points.Length > 1 && tSeries.DrawSpline)
+					g.DrawCurve(tPen, points);
+				else if(points.Length > 1)
+					g.DrawLines(tPen, points);
+
+				for(int k=0; tSeries.DrawPoints && k<points.Length; k++)
+				{
+					GraphCommon.PaintTick(g, tSeries.Tick, tSeries.Color, tSeries.Thickness, points[k].X, points[k].Y);
+				}
+			}
+
+			g.Restore(state);
+
+			if(ShowLegend)
+				PaintLegend(g);
+
+			if(DrawCoords && MouseClicked && ClosestSeries < YSeries.Count)
+				GraphCommon.PaintClick(g, Coords, PointClicked, ((LineSeries)YSeries[ClosestSeries]).Name, ClosestColor, CoordLabelPoint);
 		}
 
 

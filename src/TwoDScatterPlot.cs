@@ -37,6 +37,39 @@ namespace EllaNex.EvvinexCharts
 		private float LegSizeX;
 		private byte LegAlpha;
 		private Color LegColor;
+
+		/// <summary>
+		/// Creates an empty plot whose settings draw a readable graph once x values and a series
+		/// are given.
+		/// </summary>
+		public TwoDScatterPlot()
+			{
+			YSeries=new ArrayList();
+			PointClicked=new double[2];
+
+			BackGround=Color.White;
+			AxesColor=Color.Black;
+			TitColor=Color.Black;
+			SubTitColor=Color.DimGray;
+			LegColor=Color.White;
+
+			GraphTitle="";
+			GraphSubTitle="";
+			GraphXAxisLabel="";
+			GraphYAxisLabel="";
+
+			// Also sets the subtitle font.
+			TitleFont=new Font(FontFamily.GenericSansSerif.Name,16,FontStyle.Bold,GraphicsUnit.Pixel);
+			TitFormat=new StringFormat(StringFormatFlags.NoWrap);
+			TitFormat.Alignment=StringAlignment.Center;
+			TitFormat.Trimming=StringTrimming.EllipsisCharacter;
+			SubTitFormat=new StringFormat(TitFormat);
+
+			AutoScale=true;
+			LP=LegendPosition.NE;
+			LegSizeX=100;
+			LegAlpha=180;
+			}
 		
 		/// <summary>
 		/// Sets the x axis data values, to be used for all data sets.
@@ -109,8 +142,10 @@ namespace EllaNex.EvvinexCharts
 				if (((ScatterSeries)YSeries[i]).Name.CompareTo(name)==0)
 					{
 					// The y draw range is not recomputed here; it keeps covering the removed
-					// series until the next AddSeries.
+					// series until the next AddSeries. A clicked point is forgotten, as it may
+					// have been the removed series'.
 					YSeries.RemoveAt(i);
+					MouseClicked=false;
 					return true;
 					}
 				}
@@ -412,11 +447,10 @@ namespace EllaNex.EvvinexCharts
 			double[] yPixels;
 
 			ScatterSeries sc;
-			// The range is recomputed from the data on every click. It does not use
-			// MinXDraw/MaxXDraw, so the picked point follows the data extremes even if the drawn
-			// scale differs.
-			double XSeriesMin=FindXMin(XPoints),XSeriesMax=FindXMax(XPoints);
-			double YSeriesMin=FindYMin(YSeries),YSeriesMax=FindYMax(YSeries);
+			// The range is the one the plot is drawn with, so the picked point is the drawn one
+			// nearest the click.
+			double XSeriesMin=MinXDraw,XSeriesMax=MaxXDraw;
+			double YSeriesMin=MinYDraw,YSeriesMax=MaxYDraw;
 			
 			for (int i=0;i<XPoints.Count;i++)
 				{
@@ -469,6 +503,60 @@ namespace EllaNex.EvvinexCharts
 			// early leaves the previous result in place.
 			Coords=cClosest;
 			MouseClicked=true;
+			}
+
+		/// <summary>
+		/// Tells the PlotDisplay where the mouse was released, which is where the coordinates of
+		/// the clicked point are drawn.
+		/// </summary>
+		public void MouseUp(int x,int y)
+			{
+			CoordLabelPoint=new Point(x,y);
+			}
+
+		/// <summary>
+		/// Draws the plot over the visible clip bounds: titles, axes, a marker for every value of
+		/// every series, the legend and the clicked point.
+		/// </summary>
+		public void Paint(Graphics g)
+			{
+			g.FillRectangle(new SolidBrush(BackGround),g.VisibleClipBounds);
+
+			// A series that does not line up with the x values is reported instead of the plot.
+			string Mismatch=GraphCommon.Mismatched(YSeries,XPoints);
+			if(Mismatch!=null)
+				{
+				ShowSizeMismatch(Mismatch,g);
+				return;
+				}
+
+			Rectangle Plot=GraphCommon.PaintFrame(g,GraphTitle,TitFont,TitColor,TitFormat,GraphSubTitle,SubTitFont,SubTitColor,SubTitFormat,GraphXAxisLabel,GraphYAxisLabel,AxesColor,out TitRectangle,out SubTitRectangle);
+			GraphOrigin=new Point(Plot.Left,Plot.Bottom);
+			GraphExtent=new Point(Plot.Right,Plot.Top);
+			AxesOrigin=GraphOrigin;
+
+			// An empty range is drawn one unit wide.
+			double XSpan=(MaxXDraw>MinXDraw) ? MaxXDraw-MinXDraw : 1;
+			double YSpan=(MaxYDraw>MinYDraw) ? MaxYDraw-MinYDraw : 1;
+			GraphCommon.PaintAxis(g,false,MinXDraw,XSpan,AxesOrigin,GraphExtent,AxesColor,Grid);
+			GraphCommon.PaintAxis(g,true,MinYDraw,YSpan,AxesOrigin,GraphExtent,AxesColor,Grid);
+
+			for (int i=0;i<YSeries.Count;i++)
+				{
+				ScatterSeries sc=(ScatterSeries)YSeries[i];
+				PointF[] Points=GraphCommon.SeriesPoints(XPoints,sc,MinXDraw,XSpan,MinYDraw,YSpan,GraphOrigin,GraphExtent);
+
+				for (int j=0;j<Points.Length;j++)
+					{
+					GraphCommon.PaintTick(g,sc.Tick,sc.Color,sc.Thickness,Points[j].X,Points[j].Y);
+					}
+				}
+
+			if(ShowLegend)
+				PaintLegend(g);
+
+			if(DrawCoords && MouseClicked && ClosestSeries<YSeries.Count)
+				GraphCommon.PaintClick(g,Coords,PointClicked,((ScatterSeries)YSeries[ClosestSeries]).Name,ClosestColor,CoordLabelPoint);
 			}
 		
 		private double FindXMin(ArrayList x)

@@ -114,6 +114,38 @@ namespace EllaNex.EvvinexCharts
 		//property that stores the background color for the legend
 		Color LegColor;
 
+		//the constructor creates the lists and gives every setting
+		//a value that draws a readable graph
+		/*******************************************************/
+		public VerticalBarGraph()
+		{
+			CatXPoints = new ArrayList();
+			YSeries = new ArrayList();
+
+			BackGround = Color.White;
+			AxesColor = Color.Black;
+			TitColor = Color.Black;
+			SubTitColor = Color.DimGray;
+			LegColor = Color.White;
+
+			GraphTitle = "";
+			GraphSubTitle = "";
+			GraphXAxisLabel = "";
+			GraphYAxisLabel = "";
+
+			//setting the title font sets the subtitle font as well
+			TitleFont = new Font(FontFamily.GenericSansSerif.Name,12.0f,FontStyle.Bold,GraphicsUnit.Point);
+			TitFormat = new StringFormat(StringFormatFlags.NoWrap);
+			TitFormat.Alignment = StringAlignment.Center;
+			TitFormat.Trimming = StringTrimming.EllipsisCharacter;
+			SubTitFormat = new StringFormat(TitFormat);
+
+			AutoScale = true;
+			LP = LegendPosition.NE;
+			LegSizeX = 100;
+			LegAlpha = 180;
+		}
+
 		//This sub sets the X values for the graph to be used in plotting
 		/*******************************************************/
 		public void SetXValues(double [] xPoints)
@@ -128,10 +160,10 @@ namespace EllaNex.EvvinexCharts
 				{
 					// Existing categories are kept, and labels are only appended until there are
 					// as many as x values. For example, with 2 categories and 5 x values, three
-					// labels are added, taken from the first three x values. Categories beyond the
-					// new count are never removed.
+					// labels are added, taken from the x values at their own positions, 2 to 4.
+					// Categories beyond the new count are never removed.
 					if (CatXPoints.Count < xPoints.Length)
-						CatXPoints.Add(xPoints[i].ToString());
+						CatXPoints.Add(xPoints[CatXPoints.Count].ToString());
 					XPoints.Add(xPoints[i]);
 				}
 			}
@@ -562,6 +594,66 @@ namespace EllaNex.EvvinexCharts
 			form.Trimming = StringTrimming.EllipsisCharacter;
 			// The pen's Brush is a solid red brush, so the text is plain red.
 			g.DrawString("Data Size Mismatch in Series '" + SeriesName + "'",font,new Pen(Color.Red,1.0f).Brush,rect,form);
+		}
+
+
+		//This subroutine draws the whole graph over the visible clip bounds:
+		//titles, the value axis, a group of bars for each x value with its
+		//category under it, and the legend
+		/*******************************************************/
+		public void Paint(Graphics g)
+		{
+			g.FillRectangle(new SolidBrush(BackGround),g.VisibleClipBounds);
+
+			//a series that does not line up with the x values is reported instead of the graph
+			string mismatch = GraphCommon.Mismatched(YSeries,XPoints);
+			if (mismatch != null)
+			{
+				ShowSizeMismatch(mismatch,g);
+				return;
+			}
+
+			Rectangle plot = GraphCommon.PaintFrame(g,GraphTitle,TitFont,TitColor,TitFormat,GraphSubTitle,SubTitFont,SubTitColor,SubTitFormat,GraphXAxisLabel,GraphYAxisLabel,AxesColor,out TitRectangle,out SubTitRectangle);
+			GraphOrigin = new Point(plot.Left,plot.Bottom);
+			GraphExtent = new Point(plot.Right,plot.Top);
+
+			//the bars rise from zero, so the value axis always takes in zero;
+			//an empty range is drawn one unit high
+			double min = Math.Min(MinYDraw,0);
+			double span = Math.Max(MaxYDraw,0) - min;
+			if (span <= 0)
+				span = 1;
+			GraphCommon.PaintAxis(g,true,min,span,GraphOrigin,GraphExtent,AxesColor,Grid);
+
+			//the axes meet at the zero line
+			AxesOrigin = new Point(GraphOrigin.X,(int) GraphCommon.Scale(0,min,span,GraphOrigin.Y,GraphExtent.Y));
+			g.DrawLine(new Pen(AxesColor),AxesOrigin.X,AxesOrigin.Y,GraphExtent.X,AxesOrigin.Y);
+
+			Font font = new Font(FontFamily.GenericSansSerif.Name,8.0f,FontStyle.Regular,GraphicsUnit.Point);
+			StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
+			format.Alignment = StringAlignment.Center;
+			format.Trimming = StringTrimming.EllipsisCharacter;
+
+			//each x value gets an equal slot; its bars fill the middle 80% of it
+			int count = (XPoints == null) ? 0 : XPoints.Count;
+			float slot = (float) (GraphExtent.X - GraphOrigin.X) / count;
+			float width = slot * 0.8f / YSeries.Count;
+			for (int i = 0;i<count;i++)
+			{
+				float left = GraphOrigin.X + i*slot;
+				for (int j = 0;j<YSeries.Count;j++)
+				{
+					BarSeries unit = (BarSeries) YSeries[j];
+					float top = GraphCommon.Scale((double) unit.Data[i],min,span,GraphOrigin.Y,GraphExtent.Y);
+					g.FillRectangle(new SolidBrush(unit.Color),left + slot*0.1f + j*width,Math.Min(top,AxesOrigin.Y),width,Math.Abs(top - AxesOrigin.Y));
+				}
+				//categories set by hand may be fewer than the x values
+				string category = (i < CatXPoints.Count) ? (string) CatXPoints[i] : XPoints[i].ToString();
+				g.DrawString(category,font,new SolidBrush(AxesColor),new RectangleF(left,GraphOrigin.Y + 6,slot,16),format);
+			}
+
+			if (ShowLegend)
+				PaintLegend(g);
 		}
 
 
