@@ -44,17 +44,35 @@ namespace EllaNex.EvvinexCharts.Tests
 		}
 
 		/// <summary>
-		/// Title and subtitle in their colours at the top, tick values and the rotated y label in
-		/// the left margin, and the x label along the bottom, all set as FrameTitles sets them.
+		/// Gives the chart a title, subtitle and axis labels through its public properties and
+		/// checks what shows: title and subtitle in their colours at the top, tick values and the
+		/// rotated y label in the left margin, the x label along the bottom, and grid lines when
+		/// DrawGrid is set. Returns the drawing without the grid.
 		/// </summary>
-		public static void AssertFrame(Bitmap bitmap)
+		public static Bitmap AssertFrame(Control chart)
 		{
-			Assert.Contains(Find(bitmap, Color.Green), p => p.Y < 30);
-			Assert.Contains(Find(bitmap, Color.Purple), p => p.Y < 50);
-			List<Point> black = Find(bitmap, Color.Black);
+			Set(chart, "Title", "Chart");
+			Set(chart, "TitleColor", Color.Green);
+			Set(chart, "SubTitle", "sub");
+			Set(chart, "SubTitleColor", Color.Purple);
+			Set(chart, "XLabel", "x axis");
+			Set(chart, "YLabel", "y axis");
+			Bitmap plain = Draw(chart);
+			Set(chart, "DrawGrid", true);
+			Assert.NotEmpty(Changed(plain, Draw(chart)));
+
+			Assert.Contains(Find(plain, Color.Green), p => p.Y < 30);
+			Assert.Contains(Find(plain, Color.Purple), p => p.Y < 50);
+			List<Point> black = Find(plain, Color.Black);
 			Assert.Contains(black, p => p.X < 20);
 			Assert.Contains(black, p => p.X > 25 && p.X < 74);
-			Assert.Contains(black, p => p.Y > bitmap.Height - 18);
+			Assert.Contains(black, p => p.Y > plain.Height - 18);
+			return plain;
+		}
+
+		static void Set(Control chart, string property, object value)
+		{
+			chart.GetType().GetProperty(property).SetValue(chart, value, null);
 		}
 
 		/// <summary>
