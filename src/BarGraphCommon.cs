@@ -66,6 +66,13 @@ namespace EllaNex.EvvinexCharts
 		}
 
 
+		// The width of the range min..max to draw; an empty range is drawn one unit wide.
+		public static double Span(double min, double max)
+		{
+			return (max > min) ? max - min : 1;
+		}
+
+
 		// Maps a value in min..min + span onto the pixels from..to.
 		public static float Scale(double value, double min, double span, int from, int to)
 		{

@@ -579,9 +579,8 @@ namespace EllaNex.EvvinexCharts
 			GraphExtent = new Point(plot.Right, plot.Top);
 			AxesOrigin = GraphOrigin;
 
-			// An empty range is drawn one unit wide
-			double xSpan = (MaxXDraw > MinXDraw) ? MaxXDraw - MinXDraw : 1;
-			double ySpan = (MaxYDraw > MinYDraw) ? MaxYDraw - MinYDraw : 1;
+			double xSpan = GraphCommon.Span(MinXDraw, MaxXDraw);
+			double ySpan = GraphCommon.Span(MinYDraw, MaxYDraw);
 			GraphCommon.PaintAxis(g, false, MinXDraw, xSpan, AxesOrigin, GraphExtent, AxesColor, Grid);
 			GraphCommon.PaintAxis(g, true, MinYDraw, ySpan, AxesOrigin, GraphExtent, AxesColor, Grid);
 

@@ -535,9 +535,8 @@ namespace EllaNex.EvvinexCharts
 			GraphExtent=new Point(Plot.Right,Plot.Top);
 			AxesOrigin=GraphOrigin;
 
-			// An empty range is drawn one unit wide.
-			double XSpan=(MaxXDraw>MinXDraw) ? MaxXDraw-MinXDraw : 1;
-			double YSpan=(MaxYDraw>MinYDraw) ? MaxYDraw-MinYDraw : 1;
+			double XSpan=GraphCommon.Span(MinXDraw,MaxXDraw);
+			double YSpan=GraphCommon.Span(MinYDraw,MaxYDraw);
 			GraphCommon.PaintAxis(g,false,MinXDraw,XSpan,AxesOrigin,GraphExtent,AxesColor,Grid);
 			GraphCommon.PaintAxis(g,true,MinYDraw,YSpan,AxesOrigin,GraphExtent,AxesColor,Grid);
 

@@ -617,12 +617,9 @@ namespace EllaNex.EvvinexCharts
 			GraphOrigin = new Point(plot.Left,plot.Bottom);
 			GraphExtent = new Point(plot.Right,plot.Top);
 
-			//the bars rise from zero, so the value axis always takes in zero;
-			//an empty range is drawn one unit high
+			//the bars rise from zero, so the value axis always takes in zero
 			double min = Math.Min(MinYDraw,0);
-			double span = Math.Max(MaxYDraw,0) - min;
-			if (span <= 0)
-				span = 1;
+			double span = GraphCommon.Span(min,Math.Max(MaxYDraw,0));
 			GraphCommon.PaintAxis(g,true,min,span,GraphOrigin,GraphExtent,AxesColor,Grid);
 
 			//the axes meet at the zero line
