@@ -44,13 +44,13 @@ namespace EllaNex.EvvinexCharts.Tests
 		[Fact]
 		public void DrawsMarkersAndSplinesAsSet()
 		{
-			int lines = Render.Find(Render.Draw(Chart(false, false)), Color.Blue).Count;
+			Bitmap straight = Render.Draw(Chart(false, false));
 			Bitmap markers = Render.Draw(Chart(true, false));
 			Bitmap spline = Render.Draw(Chart(false, true));
 
 			// A square marker fills an 8 by 8 block at each point.
-			Assert.True(Render.Find(markers, Color.Blue).Count >= lines + 11 * 30);
-			Assert.NotEmpty(Render.Changed(Render.Draw(Chart(false, false)), spline));
+			Assert.True(Render.Find(markers, Color.Blue).Count >= Render.Find(straight, Color.Blue).Count + 11 * 30);
+			Assert.NotEmpty(Render.Changed(straight, spline));
 		}
 
 		[Fact]
@@ -70,9 +70,10 @@ namespace EllaNex.EvvinexCharts.Tests
 
 			// The line leaves the top of the plot halfway across, and nothing of it shows above.
 			int left = whole.Min(p => p.X);
+			int half = (whole.Max(p => p.X) - left) / 2;
 			int top = whole.Min(p => p.Y);
 			Point leaves = window.OrderBy(p => p.Y).First();
-			Assert.InRange(leaves.X - left, (whole.Max(p => p.X) - left) / 2 - 4, (whole.Max(p => p.X) - left) / 2 + 4);
+			Assert.InRange(leaves.X - left, half - 4, half + 4);
 			Assert.InRange(leaves.Y, top - 2, top + 2);
 			Assert.Equal(5, chart.MaxYDraw);
 		}
@@ -92,18 +93,12 @@ namespace EllaNex.EvvinexCharts.Tests
 			chart.AutoScale = false;
 			chart.MinXDraw = 0;
 			chart.MaxXDraw = 5;
-			List<Point> red = Render.Find(Render.Draw(chart), Color.Red);
-			// The point (5, 5) lies on the right edge of the plot, halfway up.
-			Point press = red.OrderByDescending(p => p.X).First();
-			Point release = new Point(10, 10);
 			Bitmap before = Render.Draw(chart);
+			// The point (5, 5) lies on the right edge of the plot, halfway up.
+			Point press = Render.Find(before, Color.Red).OrderByDescending(p => p.X).First();
 
-			chart.PressAndRelease(press, release);
-			List<Point> changed = Render.Changed(before, Render.Draw(chart));
-
-			Assert.Contains(Render.Find(Render.Draw(chart), Color.Red), p => p.X < 150 && p.Y < 25);
-			Assert.Contains(changed, p => p.Y < 25);
-			Assert.All(changed, p => Assert.True(p.Y < 25 || (System.Math.Abs(p.X - press.X) < 10 && System.Math.Abs(p.Y - press.Y) < 10), p + " is neither the label nor the ring"));
+			chart.PressAndRelease(press, new Point(10, 10));
+			Render.AssertClickMarks(before, Render.Draw(chart), press, Color.Red);
 		}
 
 		[Fact]

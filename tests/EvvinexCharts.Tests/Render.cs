@@ -76,6 +76,18 @@ namespace EllaNex.EvvinexCharts.Tests
 		}
 
 		/// <summary>
+		/// After a press on a point and a release at (10, 10), the only change is the label in
+		/// the series' colour near the release and the ring around the pressed point.
+		/// </summary>
+		public static void AssertClickMarks(Bitmap before, Bitmap after, Point press, Color series)
+		{
+			List<Point> changed = Changed(before, after);
+			Assert.Contains(Find(after, series), p => p.X < 150 && p.Y < 25);
+			Assert.Contains(changed, p => p.Y < 25);
+			Assert.All(changed, p => Assert.True(p.Y < 25 || (Math.Abs(p.X - press.X) < 10 && Math.Abs(p.Y - press.Y) < 10), p + " is neither the label nor the ring"));
+		}
+
+		/// <summary>
 		/// Where the legend shows at each position, relative to the others: the centre of the
 		/// pixels it changes lies further right for the eastern positions and further down for
 		/// the southern ones.

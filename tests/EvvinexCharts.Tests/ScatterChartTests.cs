@@ -55,19 +55,13 @@ namespace EllaNex.EvvinexCharts.Tests
 			chart.DrawClicks = true;
 			// The y range still covers the removed series, far above the others.
 			Assert.True(chart.RemoveSeries("High"));
-			List<Point> red = Render.Find(Render.Draw(chart), Color.Red);
-			// The centre of the highest square, the point (5, 10).
-			Point press = red.OrderBy(p => p.Y).ThenByDescending(p => p.X).First();
-			press.Offset(-3, 4);
-			Point release = new Point(10, 10);
 			Bitmap before = Render.Draw(chart);
+			// The centre of the highest square, the point (5, 10).
+			Point press = Render.Find(before, Color.Red).OrderBy(p => p.Y).ThenByDescending(p => p.X).First();
+			press.Offset(-3, 4);
 
-			chart.PressAndRelease(press, release);
-			Bitmap after = Render.Draw(chart);
-			List<Point> changed = Render.Changed(before, after);
-
-			Assert.Contains(Render.Find(after, Color.Red), p => p.X < 150 && p.Y < 25);
-			Assert.All(changed, p => Assert.True(p.Y < 25 || (System.Math.Abs(p.X - press.X) < 10 && System.Math.Abs(p.Y - press.Y) < 10), p + " is neither the label nor the ring"));
+			chart.PressAndRelease(press, new Point(10, 10));
+			Render.AssertClickMarks(before, Render.Draw(chart), press, Color.Red);
 		}
 
 		[Fact]
