@@ -210,12 +210,17 @@ namespace EllaNex.EvvinexCharts
 		{
 			for(int i=0; i<YSeries.Count; i++)
 			{
-				// Only the first series with a matching name is removed. The Y draw range is not
-				// recomputed here. A clicked point is forgotten, as it may have been the removed
-				// series'.
+				// Only the first series with a matching name is removed. As in AddSeries, the Y draw
+				// range is recomputed from the series left only while AutoScale is on. A clicked
+				// point is forgotten, as it may have been the removed series'.
 				if(((LineSeries)YSeries[i]).Name.CompareTo(name) == 0)
 				{
 					YSeries.RemoveAt(i);
+					if(AutoScale)
+					{
+						MaxYDraw = FindYMax(YSeries);
+						MinYDraw = FindYMin(YSeries);
+					}
 					MouseClicked = false;
 					return true;
 				}
@@ -463,8 +468,9 @@ namespace EllaNex.EvvinexCharts
 		public void MouseDown(int x, int y)
 		{	
 			// Nothing is recorded unless click tracking is on and there are at least two X values
-			// to define a horizontal span.
-			if(XPoints == null || !DrawCoords || XPoints.Count < 2) 
+			// to define a horizontal span, nor while a series that does not line up with the X
+			// values is reported in place of the graph.
+			if(XPoints == null || !DrawCoords || XPoints.Count < 2 || GraphCommon.Mismatched(YSeries, XPoints) != null) 
 				return;
 			
 			double dx = x;
@@ -492,7 +498,7 @@ namespace EllaNex.EvvinexCharts
 				// Maps each X value linearly onto the pixel span from GraphOrigin.X to
 				// GraphExtent.X. For example, with data from 0 to 10 and pixels from 50 to 450,
 				// the value 5 maps to 0.5 * 400 + 50 = 250.
-				tXp[i] = (((double)XPoints[i] - xPointMin)/(xPointMax - xPointMin) * (GraphExtent.X - GraphOrigin.X)) + GraphOrigin.X;
+				tXp[i] = (((double)XPoints[i] - xPointMin)/GraphCommon.Span(xPointMin, xPointMax) * (GraphExtent.X - GraphOrigin.X)) + GraphOrigin.X;
 			}
 
 			// The search runs over every point of every series. On equal distances the earliest
@@ -510,7 +516,7 @@ namespace EllaNex.EvvinexCharts
 					// Screen Y grows downward, so the scaled offset is subtracted from
 					// GraphOrigin.Y. For example, with data from 0 to 100, origin Y 300 and extent
 					// Y 20, the value 25 maps to 300 - 0.25 * 280 = 230.
-					tY[k] = GraphOrigin.Y - (((double)tSeries.Data[k] - yPointMin)/(yPointMax - yPointMin) * (GraphOrigin.Y - GraphExtent.Y));
+					tY[k] = GraphOrigin.Y - (((double)tSeries.Data[k] - yPointMin)/GraphCommon.Span(yPointMin, yPointMax) * (GraphOrigin.Y - GraphExtent.Y));
 					
 					// Distance formula =  ((y2 - y1)^2 + (x2 - x1)^2)^(1/2)
 					dist = Math.Sqrt(Math.Pow(Math.Abs(dx - tXp[k]), 2) + Math.Pow(Math.Abs(dy - tY[k]), 2));
@@ -621,9 +627,9 @@ namespace EllaNex.EvvinexCharts
 		// Finds the min x value in the ArrayList 'x'
 		private double FindXMin(ArrayList x)
 		{
-			// The sentinel is 2^31, so an empty list returns 2^31, and larger values are still
-			// found because any smaller value replaces it.
-			double tempMin = Math.Pow(2,31);
+			// The sentinel is the largest double, so an empty list returns it, and any value
+			// found replaces it.
+			double tempMin = Double.MaxValue;
 
 			for(int i = 0; i<x.Count; i++)
 			{
@@ -638,8 +644,8 @@ namespace EllaNex.EvvinexCharts
 		// Finds the max x value in the ArrayList 'x'
 		private double FindXMax(ArrayList x)
 		{
-			// The sentinel is -2^31, so an empty list returns -2^31.
-			double tempMax = -Math.Pow(2,31);
+			// The sentinel is the lowest double, so an empty list returns it.
+			double tempMax = Double.MinValue;
 
 			for(int i = 0; i<x.Count; i++)
 			{
@@ -657,7 +663,7 @@ namespace EllaNex.EvvinexCharts
 		{
 			// The minimum is taken across all series together, giving one shared Y range for the
 			// whole graph.
-			double tempMin = Math.Pow(2,31);
+			double tempMin = Double.MaxValue;
 
 
 			LineSeries tSeries;
@@ -685,7 +691,7 @@ namespace EllaNex.EvvinexCharts
 		{
 			// The maximum is taken across all series together, giving one shared Y range for the
 			// whole graph.
-			double tempMax = -Math.Pow(2,31);
+			double tempMax = Double.MinValue;
 			
 			LineSeries ySeries;
 			for(int i=0; i<x.Count; i++)

@@ -141,10 +141,11 @@ namespace EllaNex.EvvinexCharts
 				// String.CompareTo uses a culture-sensitive comparison rather than an ordinal one.
 				if (((ScatterSeries)YSeries[i]).Name.CompareTo(name)==0)
 					{
-					// The y draw range is not recomputed here; it keeps covering the removed
-					// series until the next AddSeries. A clicked point is forgotten, as it may
-					// have been the removed series'.
+					// As in AddSeries, the y draw range is recomputed to cover the series left. A
+					// clicked point is forgotten, as it may have been the removed series'.
 					YSeries.RemoveAt(i);
+					MaxYDraw=FindYMax(YSeries);
+					MinYDraw=FindYMin(YSeries);
 					MouseClicked=false;
 					return true;
 					}
@@ -432,9 +433,13 @@ namespace EllaNex.EvvinexCharts
 			if(!DrawCoords) //no data draw
 				return;
 			
-			// At least two x values are needed; with one value the x range is zero and the pixel
-			// mapping divides by zero.
+			// At least two x values are needed for a point to be picked.
 			if(XPoints.Count<2) //need some data to draw
+				return;
+
+			// A series that does not line up with the x values is reported instead of the plot,
+			// so there is no point to pick.
+			if(GraphCommon.Mismatched(YSeries,XPoints)!=null)
 				return;
 		
 			double mx=(double)x,my=(double)y;
@@ -455,23 +460,23 @@ namespace EllaNex.EvvinexCharts
 			for (int i=0;i<XPoints.Count;i++)
 				{
 				// Screen x is found by linear interpolation between GraphOrigin.X and
-				// GraphExtent.X. If every x value is equal, the divisor is zero and the pixel
-				// values become NaN or infinity, so no point can win the distance test.
-				xPixels[i]=(((double)XPoints[i]-XSeriesMin)/(XSeriesMax-XSeriesMin))*((double)GraphExtent.X-(double)GraphOrigin.X) + (double)GraphOrigin.X;
+				// GraphExtent.X. If every x value is equal, the range is taken one unit wide, as
+				// the plot is drawn.
+				xPixels[i]=(((double)XPoints[i]-XSeriesMin)/GraphCommon.Span(XSeriesMin,XSeriesMax))*((double)GraphExtent.X-(double)GraphOrigin.X) + (double)GraphOrigin.X;
 				}
 
 			for (int i=0;i<YSeries.Count;i++)
 				{
 				sc=(ScatterSeries)YSeries[i];
 				yPixels=new double[sc.Data.Count];
-				// Index j is shared between the series data and xPixels/XPoints. Every series must
-				// therefore have no more values than there are x points.
+				// Index j is shared between the series data and xPixels/XPoints, which line up as
+				// checked above.
 				for (int j=0;j<sc.Data.Count;j++)
 					{
 					// Screen y grows downward, so the value is subtracted from GraphOrigin.Y, the
 					// bottom of the plot. With origin 400, extent 50 and a value halfway through
 					// the range, the result is 400-0.5*350 = 225.
-					yPixels[j]=(double)GraphOrigin.Y - (((double)sc.Data[j]-YSeriesMin)/(YSeriesMax-YSeriesMin))*((double)GraphOrigin.Y-(double)GraphExtent.Y);
+					yPixels[j]=(double)GraphOrigin.Y - (((double)sc.Data[j]-YSeriesMin)/GraphCommon.Span(YSeriesMin,YSeriesMax))*((double)GraphOrigin.Y-(double)GraphExtent.Y);
 				
 					// This is the Euclidean distance in pixels from the click. The comparison is
 					// strict, so on a tie the first point found (lowest series, then lowest index)
@@ -560,9 +565,8 @@ namespace EllaNex.EvvinexCharts
 		
 		private double FindXMin(ArrayList x)
 			{
-			// The starting minimum is 2^31. An empty list returns that value, and any data at or
-			// above it is never picked as the minimum.
-			double	sMin=Math.Pow(2,31);
+			// The starting minimum is the largest double. An empty list returns that value.
+			double	sMin=Double.MaxValue;
 			
 			for (int i=0;i<x.Count;i++)
 				{
@@ -575,9 +579,8 @@ namespace EllaNex.EvvinexCharts
 
 		private double FindXMax(ArrayList x)
 			{
-			// The starting maximum is -2^31. An empty list returns that value, and any data at or
-			// below it is never picked as the maximum.
-			double	sMax=-Math.Pow(2,31);
+			// The starting maximum is the lowest double. An empty list returns that value.
+			double	sMax=Double.MinValue;
 			
 			for (int i=0;i<x.Count;i++)
 				{
@@ -591,8 +594,8 @@ namespace EllaNex.EvvinexCharts
 		private double FindYMin(ArrayList x)
 			{
 			// Scans every value of every series, so the minimum is shared across all series. With
-			// no series, or only empty ones, the result stays 2^31.
-			double	sMin=Math.Pow(2,31);
+			// no series, or only empty ones, the result stays the largest double.
+			double	sMin=Double.MaxValue;
 			ScatterSeries ds;  
 			ArrayList tempList;
 			
@@ -616,8 +619,8 @@ namespace EllaNex.EvvinexCharts
 		private double FindYMax(ArrayList x)
 			{
 			// Scans every value of every series for a shared maximum. With no series, the result
-			// stays -2^31.
-			double	sMax=-Math.Pow(2,31);
+			// stays the lowest double.
+			double	sMax=Double.MinValue;
 			ScatterSeries ds;  
 			ArrayList tempList;
 			

@@ -85,7 +85,7 @@ namespace EllaNex.EvvinexCharts
 		double MinXDraw;
 		/// <summary>
 		/// The x limits only change in SetXValues while AutoScale is on; the y limits change on
-		/// every AddSeries.
+		/// every AddSeries and RemoveSeries.
 		/// </summary>
 		double MaxXDraw;
 		double MinYDraw;
@@ -205,8 +205,8 @@ namespace EllaNex.EvvinexCharts
 			//after adding the series, recompute the y draw limits
 			MaxYDraw = FindYMax(YSeries);
 			// The limits cover every point of every series, not only the new one. If all series
-			// are empty, MaxYDraw stays -2^31 and MinYDraw 2^31, so the maximum is below the
-			// minimum.
+			// are empty, MaxYDraw stays the lowest double and MinYDraw the largest, so the maximum
+			// is below the minimum.
 			MinYDraw = FindYMin(YSeries);
 		}
 		//This sub removes a series with a certain name from the graph
@@ -217,12 +217,14 @@ namespace EllaNex.EvvinexCharts
 		{
 			// String.CompareTo is a culture-sensitive comparison, so names that compare equal
 			// under the current culture count as a match. Duplicate names are allowed by
-			// AddSeries, and only the first in list order is removed. MaxYDraw and MinYDraw are
-			// left as they were.
+			// AddSeries, and only the first in list order is removed. As in AddSeries, MaxYDraw
+			// and MinYDraw are recomputed to cover the series left.
 			for (int i = 0;i<YSeries.Count;i++)
 				if (((BarSeries)YSeries[i]).Name.CompareTo(name) == 0)
 				{
 					YSeries.RemoveAt(i);
+					MaxYDraw = FindYMax(YSeries);
+					MinYDraw = FindYMin(YSeries);
 					return true;
 				}
 			return false;
@@ -487,16 +489,16 @@ namespace EllaNex.EvvinexCharts
 		/*******************************************************/
 		private double FindXMin(ArrayList x)
 		{
-			//the minimum is initially set to 2^31
-			double min = Math.Pow(2,31);
+			//the minimum is initially set to the largest double
+			double min = Double.MaxValue;
 
 			//check through the array until one is found that is smaller
 			//than the last-known minimum
 			for (int i = 0;i<x.Count;i++)
 			{
-				// With 2^31 as the start value, an empty list returns 2^31. If every value is at
-				// or above 2^31, 2^31 itself is returned. Each entry must be a boxed double; an
-				// unboxing cast from a boxed int throws InvalidCastException.
+				// With the largest double as the start value, an empty list returns it. Each entry
+				// must be a boxed double; an unboxing cast from a boxed int throws
+				// InvalidCastException.
 				if ((double) x[i] < min)
 					min = (double) x[i];
 			}
@@ -508,15 +510,15 @@ namespace EllaNex.EvvinexCharts
 		/*******************************************************/
 		private double FindXMax(ArrayList x)
 		{
-			//the maximum is initially set to -2^31
-			double max = -Math.Pow(2,31);
+			//the maximum is initially set to the lowest double
+			double max = Double.MinValue;
 
 			//check through the array until one is found that is larger
 			//than the last-known maximum
 			for (int i = 0;i<x.Count;i++)
 			{
-				// Mirrors FindXMin: an empty list returns -2^31, as does a list whose values are
-				// all at or below -2^31. Entries must be boxed doubles.
+				// Mirrors FindXMin: an empty list returns the lowest double. Entries must be boxed
+				// doubles.
 				if ((double) x[i] > max)
 					max = (double) x[i];
 			}
@@ -528,8 +530,8 @@ namespace EllaNex.EvvinexCharts
 		/*******************************************************/
 		private double FindYMin(ArrayList x)
 		{
-			//the minimum is initially set to 2^31
-			double min = Math.Pow(2,31);
+			//the minimum is initially set to the largest double
+			double min = Double.MaxValue;
 			ArrayList alTemp;
 			BarSeries unit;
 			//check through the arrays until one is found that is smaller
@@ -556,16 +558,16 @@ namespace EllaNex.EvvinexCharts
 		/*******************************************************/
 		private double FindYMax(ArrayList x)
 		{
-			//the maximum is initially set to -2^31
-			double max = -Math.Pow(2,31);
+			//the maximum is initially set to the lowest double
+			double max = Double.MinValue;
 			ArrayList alTemp;
 			BarSeries unit;
 			//check through the arrays until one is found that is larger
 			//than the last-known maximum
 			for (int i = 0;i<x.Count;i++)
 			{
-				// Same rules as FindYMin, with the start value -2^31 returned when no series holds
-				// data.
+				// Same rules as FindYMin, with the start value, the lowest double, returned when no
+				// series holds data.
 				unit = (BarSeries) x[i];
 				alTemp = unit.Data;
 				for (int j = 0;j<unit.Data.Count;j++)
