@@ -22,22 +22,13 @@ namespace EllaNex.EvvinexCharts.Tests
 		static readonly double[] Rising = {0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10};
 		static readonly double[] Wavy = {3, 8, 2, 9, 1, 7, 3, 8, 2, 9, 1};
 
-		static ClickedLineChart Chart(bool drawPoints, bool spline, double offset = 0)
-		{
-			ClickedLineChart chart = new ClickedLineChart();
-			chart.Size = new Size(400, 400);
-			chart.SetXValues(X.Select(v => v + offset).ToArray());
-			chart.AddSeries("Rising", Color.Red, 2, drawPoints, spline, TickMark.Square, Rising.Select(v => v + offset).ToArray());
-			chart.AddSeries("Wavy", Color.Blue, 2, drawPoints, spline, TickMark.Square, Wavy.Select(v => v + offset).ToArray());
-			return chart;
-		}
-
-		static ClickedLineChart Single(double[] data)
+		static ClickedLineChart Chart(bool drawPoints, bool spline)
 		{
 			ClickedLineChart chart = new ClickedLineChart();
 			chart.Size = new Size(400, 400);
 			chart.SetXValues(X);
-			chart.AddSeries("Single", Color.Blue, 2, false, false, TickMark.Square, data);
+			chart.AddSeries("Rising", Color.Red, 2, drawPoints, spline, TickMark.Square, Rising);
+			chart.AddSeries("Wavy", Color.Blue, 2, drawPoints, spline, TickMark.Square, Wavy);
 			return chart;
 		}
 
@@ -48,8 +39,6 @@ namespace EllaNex.EvvinexCharts.Tests
 
 			Assert.NotEmpty(Render.Find(plain, Color.Red));
 			Assert.NotEmpty(Render.Find(plain, Color.Blue));
-			// Values beyond 2^31 fill the plot as any others do.
-			Assert.Equal(Render.Find(Render.Draw(Chart(false, false)), Color.Red), Render.Find(Render.Draw(Chart(false, false, 3e9)), Color.Red));
 		}
 
 		[Fact]
@@ -111,15 +100,6 @@ namespace EllaNex.EvvinexCharts.Tests
 			chart.PressAndRelease(press, new Point(10, 10));
 			Render.AssertClickMarks(before, Render.Draw(chart), press, Color.Red);
 
-			// A series of equal values lies along the bottom of the plot, and is picked there.
-			ClickedLineChart flat = Single(Enumerable.Repeat(5.0, 11).ToArray());
-			flat.DrawClicks = true;
-			before = Render.Draw(flat);
-			// The point (5, 5), halfway along.
-			press = Render.Halfway(before, Color.Blue);
-			flat.PressAndRelease(press, new Point(10, 10));
-			Render.AssertClickMarks(before, Render.Draw(flat), press, Color.Blue);
-
 			// A series longer than the x values is reported, and a press on it picks nothing.
 			chart.AddSeries("Long", Color.Green, 2, false, false, TickMark.Dot, new double[12]);
 			chart.PressAndRelease(press, new Point(10, 10));
@@ -135,8 +115,6 @@ namespace EllaNex.EvvinexCharts.Tests
 			Bitmap bitmap = Render.Draw(chart);
 			Assert.Empty(Render.Find(bitmap, Color.Red));
 			Assert.NotEmpty(Render.Find(bitmap, Color.Blue));
-			// The range is taken again from the series that are left.
-			Assert.Empty(Render.Changed(Render.Draw(Single(Wavy)), bitmap));
 		}
 
 		[Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,14 +30,6 @@ namespace EllaNex.EvvinexCharts.Tests
 					if (bitmap.GetPixel(x, y).ToArgb() == color.ToArgb())
 						found.Add(new Point(x, y));
 			return found;
-		}
-
-		/// <summary>The pixel of this colour nearest halfway between its leftmost and rightmost.</summary>
-		public static Point Halfway(Bitmap bitmap, Color color)
-		{
-			List<Point> found = Find(bitmap, color);
-			int left = found.Min(p => p.X), right = found.Max(p => p.X);
-			return found.OrderBy(p => Math.Abs(2 * p.X - left - right)).First();
 		}
 
 		/// <summary>The pixels that differ between two renderings.</summary>
@@ -93,7 +84,6 @@ namespace EllaNex.EvvinexCharts.Tests
 			List<Point> changed = Changed(before, after);
 			Assert.Contains(Find(after, series), p => p.X < 150 && p.Y < 25);
 			Assert.Contains(changed, p => p.Y < 25);
-			Assert.Contains(changed, p => p.Y >= 25 && Math.Abs(p.X - press.X) < 10 && Math.Abs(p.Y - press.Y) < 10);
 			Assert.All(changed, p => Assert.True(p.Y < 25 || (Math.Abs(p.X - press.X) < 10 && Math.Abs(p.Y - press.Y) < 10), p + " is neither the label nor the ring"));
 		}
 

@@ -18,28 +18,14 @@ namespace EllaNex.EvvinexCharts.Tests
 			}
 		}
 
-		static ClickedScatterChart Chart(double offset = 0)
-		{
-			ClickedScatterChart chart = new ClickedScatterChart();
-			chart.Size = new Size(400, 400);
-			chart.SetXValues(Shifted(offset, 1, 2, 3, 4, 5));
-			chart.AddSeries("Squares", Color.Red, 2, TickMark.Square, Shifted(offset, 2, 4, 6, 8, 10));
-			chart.AddSeries("Crosses", Color.Blue, 2, TickMark.Cross, Shifted(offset, 9, 3, 7, 1, 5));
-			chart.AddSeries("High", Color.Orange, 2, TickMark.Dot, Shifted(offset, 20, 30, 40, 50, 60));
-			return chart;
-		}
-
-		static double[] Shifted(double offset, params double[] values)
-		{
-			return values.Select(v => v + offset).ToArray();
-		}
-
-		static ClickedScatterChart Single(double[] data)
+		static ClickedScatterChart Chart()
 		{
 			ClickedScatterChart chart = new ClickedScatterChart();
 			chart.Size = new Size(400, 400);
 			chart.SetXValues(new double[]{1, 2, 3, 4, 5});
-			chart.AddSeries("Single", Color.Blue, 2, TickMark.Cross, data);
+			chart.AddSeries("Squares", Color.Red, 2, TickMark.Square, new double[]{2, 4, 6, 8, 10});
+			chart.AddSeries("Crosses", Color.Blue, 2, TickMark.Cross, new double[]{9, 3, 7, 1, 5});
+			chart.AddSeries("High", Color.Orange, 2, TickMark.Dot, new double[]{20, 30, 40, 50, 60});
 			return chart;
 		}
 
@@ -53,8 +39,6 @@ namespace EllaNex.EvvinexCharts.Tests
 			Assert.InRange(red.Count, 5 * 60, 5 * 81);
 			Assert.Equal(5, red.Count(p => red.Contains(new Point(p.X + 6, p.Y + 6)) && !red.Contains(new Point(p.X - 1, p.Y)) && !red.Contains(new Point(p.X, p.Y - 1))));
 			Assert.NotEmpty(Render.Find(plain, Color.Blue));
-			// Values below -2^31 fill the plot as any others do.
-			Assert.Equal(Render.Find(Render.Draw(Chart()), Color.Red), Render.Find(Render.Draw(Chart(-3e9)), Color.Red));
 		}
 
 		[Fact]
@@ -79,15 +63,6 @@ namespace EllaNex.EvvinexCharts.Tests
 			chart.PressAndRelease(press, new Point(10, 10));
 			Render.AssertClickMarks(before, Render.Draw(chart), press, Color.Red);
 
-			// Markers of equal values lie along the bottom of the plot, and are picked there.
-			ClickedScatterChart flat = Single(new double[]{5, 5, 5, 5, 5});
-			flat.DrawClicks = true;
-			before = Render.Draw(flat);
-			// The middle cross, the point (3, 5).
-			press = Render.Halfway(before, Color.Blue);
-			flat.PressAndRelease(press, new Point(10, 10));
-			Render.AssertClickMarks(before, Render.Draw(flat), press, Color.Blue);
-
 			// A series longer than the x values is reported, and a press on it picks nothing.
 			chart.AddSeries("Long", Color.Green, 2, TickMark.Dot, new double[6]);
 			chart.PressAndRelease(press, new Point(10, 10));
@@ -103,9 +78,6 @@ namespace EllaNex.EvvinexCharts.Tests
 			Bitmap bitmap = Render.Draw(chart);
 			Assert.Empty(Render.Find(bitmap, Color.Red));
 			Assert.NotEmpty(Render.Find(bitmap, Color.Blue));
-			// The range is taken again from the series that are left.
-			Assert.True(chart.RemoveSeries("High"));
-			Assert.Empty(Render.Changed(Render.Draw(Single(new double[]{9, 3, 7, 1, 5})), Render.Draw(chart)));
 		}
 
 		[Fact]

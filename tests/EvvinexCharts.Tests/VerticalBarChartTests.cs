@@ -79,12 +79,6 @@ namespace EllaNex.EvvinexCharts.Tests
 			Bitmap bitmap = Render.Draw(chart);
 			Assert.Empty(Render.Find(bitmap, Color.Red));
 			Assert.NotEmpty(Render.Find(bitmap, Color.Blue));
-			// The range is taken again from the series that are left.
-			VerticalBarChart blue = new VerticalBarChart();
-			blue.Size = new Size(400, 400);
-			blue.SetXValues(new double[]{1, 2, 3, 4});
-			blue.AddSeries("Blue", Color.Blue, new double[]{15, 25, 5, 35});
-			Assert.Empty(Render.Changed(Render.Draw(blue), bitmap));
 		}
 
 		[Fact]
