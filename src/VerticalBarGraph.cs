@@ -686,81 +686,12 @@ namespace EllaNex.EvvinexCharts
 			Font metric2, metric;
 			int i;
 			float x_f,y_f;
-			Pen pen3;
+			Pen pen;
 			PointF [] temp3;
 			PointF p1,p2;
 			float a;
 			PointF p3;
 			PointF [] triangle;
-			int i_2;
-			float x_2;
-			float y_2;
-			Pen pen1;
-			PointF [] temp_2;
-			float a_2;
-			PointF p1_2;
-			PointF p2_2;
-			PointF p3_2;
-			int i_3;
-			float x_3;
-			float y_3;
-			Pen pen;
-			PointF [] temp3_2;
-			float a_3;
-			PointF p1_3;
-			PointF p2_3;
-			PointF p3_3;
-			PointF [] temp_3;
-			int i_4;
-			float x_4;
-			float y_4;
-			Pen pen7;
-			PointF [] temp3_3;
-			float a_4;
-			PointF p1_4;
-			PointF p2_4;
-			PointF p3_4;
-			PointF [] temp_4;
-			int i_5;
-			float x_5;
-			float y_5;
-			Pen pen6;
-			PointF [] temp3_4;
-			float a_5;
-			PointF p1_5;
-			PointF p2_5;
-			PointF p3_5;
-			PointF [] temp_5;
-			int i_6;
-			float x_6;
-			float y_6;
-			Pen pen2;
-			PointF [] temp3_5;
-			float a_6;
-			PointF p1_6;
-			PointF p2_6;
-			PointF p3_6;
-			PointF [] temp_6;
-			int i_7;
-			float x_7;
-			float y_7;
-			Pen pen4;
-			PointF [] temp3_6;
-			float a_7;
-			PointF p1_7;
-			PointF p2_7;
-			PointF p3_7;
-			PointF [] temp_7;
-			int i_8;
-			float x_8;
-			float y_8;
-			Pen pen5;
-			PointF [] temp3_7;
-			float a_8;
-			PointF p1_8;
-			PointF p2_8;
-			PointF p3_8;
-			PointF [] temp_8;
 			// This switches on the LegPosition property, which returns LP unchanged. Every case
 			// must set rect1 and run the same drawing sequence, because each case is a full copy
 			// of it. A change to the legend's look has to be made in all eight copies.
@@ -892,7 +823,7 @@ namespace EllaNex.EvvinexCharts
 						y_f = rect3.Top + rect3.Height/2;
 
 						//create a new pen for the symbol
-						pen3 = new Pen(temp,2.0f);
+						pen = new Pen(temp,2.0f);
 
 						//create a temporary point array for the four-point symbols
 						temp3 = new PointF[4];
@@ -908,12 +839,12 @@ namespace EllaNex.EvvinexCharts
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8.0f,8.0f);
 								break;
 							case TickMark.Plus:
-								g.DrawLine(pen3,x_f,y_f - 4,x_f,y_f + 4);
-								g.DrawLine(pen3,x_f - 4,y_f,x_f + 4,y_f);
+								g.DrawLine(pen,x_f,y_f - 4,x_f,y_f + 4);
+								g.DrawLine(pen,x_f - 4,y_f,x_f + 4,y_f);
 								break;
 							case TickMark.Cross:
-								g.DrawLine(pen3,x_f - 4,y_f - 4,x_f + 4,y_f + 4);
-								g.DrawLine(pen3,x_f + 4,y_f - 4,x_f - 4,y_f + 4);
+								g.DrawLine(pen,x_f - 4,y_f - 4,x_f + 4,y_f + 4);
+								g.DrawLine(pen,x_f + 4,y_f - 4,x_f - 4,y_f + 4);
 								break;
 							case TickMark.Triangle:
 		
@@ -935,8 +866,8 @@ namespace EllaNex.EvvinexCharts
 							case TickMark.Caret:
 								// The caret is a downward V: two strokes from 4 px out at y - 2
 								// meeting at the centre line y + 2.
-								g.DrawLine(pen3,x_f - 4,y_f - 2,x_f,y_f + 2);
-								g.DrawLine(pen3,x_f,y_f+2,x_f + 4,y_f - 2);
+								g.DrawLine(pen,x_f - 4,y_f - 2,x_f,y_f + 2);
+								g.DrawLine(pen,x_f,y_f+2,x_f + 4,y_f - 2);
 								break;
 							case TickMark.Bowtie:
 								// The vertex order top, left, right, bottom makes the outline
@@ -1070,12 +1001,12 @@ namespace EllaNex.EvvinexCharts
 					g.DrawLine(new Pen(br),rect1.Left,rect2.Bottom,rect1.Right,rect2.Bottom);
 					g.DrawArc(new Pen(br),rect4.Left - 12f,rect4.Top,24f,24f,270f,90f);
 					//iterate through all of the data sets and draw the actual legend
-					for (i_2 = 0;i_2<numSeries;i_2++)
+					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i_2)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i_2)*12.0f,rect1.Width  - 24,12f);
-						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i_2]).Color.R,((BarSeries) YSeries[i_2]).Color.G,((BarSeries) YSeries[i_2]).Color.B));
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
@@ -1089,79 +1020,79 @@ namespace EllaNex.EvvinexCharts
 						g.DrawLine(new Pen(br),rect4.Right,rect4.Top,rect4.Right,rect4.Bottom);
 
 						//position the x and y postion of the symbol
-						x_2 = rect3.Left + rect3.Width/2;
-						y_2 = rect3.Top + rect3.Height/2;
+						x_f = rect3.Left + rect3.Width/2;
+						y_f = rect3.Top + rect3.Height/2;
 
 						//create a new pen for the symbol
-						pen1 = new Pen(temp,2.0f);
+						pen = new Pen(temp,2.0f);
 
 						//create a temporary point array for the four-point symbols
-						temp_2 = new PointF[4];
+						temp3 = new PointF[4];
 
 						//determine which symbol is to be drawn (basically the same story
 						//from before
-						switch(((BarSeries) YSeries[i_2]).Tick)
+						switch(((BarSeries) YSeries[i]).Tick)
 						{
 							case TickMark.Dot:
 								
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8.0f,8.0f);
 								break;
 							case TickMark.Plus:
-								g.DrawLine(pen1,x_2,y_2 - 4,x_2,y_2 + 4);
-								g.DrawLine(pen1,x_2 - 4,y_2,x_2 + 4,y_2);
+								g.DrawLine(pen,x_f,y_f - 4,x_f,y_f + 4);
+								g.DrawLine(pen,x_f - 4,y_f,x_f + 4,y_f);
 								break;
 							case TickMark.Cross:
-								g.DrawLine(pen1,x_2 - 4,y_2 - 4,x_2 + 4,y_2 + 4);
-								g.DrawLine(pen1,x_2 + 4,y_2 - 4,x_2 - 4,y_2 + 4);
+								g.DrawLine(pen,x_f - 4,y_f - 4,x_f + 4,y_f + 4);
+								g.DrawLine(pen,x_f + 4,y_f - 4,x_f - 4,y_f + 4);
 								break;
 							case TickMark.Triangle:
 		
 								//create the three points
-								a_2 = 4f;
-								p1_2 = new PointF(x_2,y_2 - a_2);
-								p2_2 = new PointF(x_2 - a_2,y_2 + a_2);
-								p3_2 = new PointF(x_2 + a_2,y_2 + a_2);
+								a = 4f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f + a);
+								p3 = new PointF(x_f + a,y_f + a);
 								//draw triangle
-								temp_2 = new PointF[3];
-								temp_2[0] = p1_2;
-								temp_2[1] = p2_2;
-								temp_2[2] = p3_2;
-								g.FillPolygon(temp,temp_2,FillMode.Winding);
+								triangle = new PointF[3];
+								triangle[0] = p1;
+								triangle[1] = p2;
+								triangle[2] = p3;
+								g.FillPolygon(temp,triangle,FillMode.Winding);
 								break;
 							case TickMark.Square:
-								g.FillRectangle(temp,x_2 - 4,y_2 - 4,8.0f,8.0f);
+								g.FillRectangle(temp,x_f - 4,y_f - 4,8.0f,8.0f);
 								break;
 							case TickMark.Caret:
-								g.DrawLine(pen1,x_2 - 4,y_2 - 2,x_2,y_2 + 2);
-								g.DrawLine(pen1,x_2,y_2+2,x_2 + 4,y_2 - 2);
+								g.DrawLine(pen,x_f - 4,y_f - 2,x_f,y_f + 2);
+								g.DrawLine(pen,x_f,y_f+2,x_f + 4,y_f - 2);
 								break;
 							case TickMark.Bowtie:
-								a_2 = 4.5f;
-								p1_2 = new PointF(x_2,y_2 - a_2);
-								p2_2 = new PointF(x_2 - a_2,y_2);
-								p3_2 = new PointF(x_2 + a_2,y_2);
-								temp_2[0] = p1_2;
-								temp_2[1] = p2_2;
-								temp_2[2] = p3_2;
-								temp_2[3] = new PointF(x_2,y_2+a_2);
-								g.FillPolygon(temp,temp_2,FillMode.Winding);
+								a = 4.5f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f + a,y_f);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f,y_f+a);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							case TickMark.Diamond:
-								a_2 = 4.0f;
-								p1_2 = new PointF(x_2,y_2 - a_2);
-								p2_2 = new PointF(x_2 - a_2,y_2);
-								p3_2 = new PointF(x_2,y_2+a_2);
-								temp_2[0] = p1_2;
-								temp_2[1] = p2_2;
-								temp_2[2] = p3_2;
-								temp_2[3] = new PointF(x_2 + a_2,y_2);
-								g.FillPolygon(temp,temp_2,FillMode.Winding);
+								a = 4.0f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f,y_f+a);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f + a,y_f);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							default:
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i_2]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
 							
 
 					}
@@ -1248,12 +1179,12 @@ namespace EllaNex.EvvinexCharts
 					g.DrawLine(new Pen(br),rect1.Left,rect2.Bottom,rect1.Right,rect2.Bottom);
 					g.DrawArc(new Pen(br),rect4.Left - 12f,rect4.Top,24f,24f,270f,90f);
 					//iterate through all of the data sets and draw the actual legend
-					for (i_3 = 0;i_3<numSeries;i_3++)
+					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i_3)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i_3)*12.0f,rect1.Width  - 24,12f);
-						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i_3]).Color.R,((BarSeries) YSeries[i_3]).Color.G,((BarSeries) YSeries[i_3]).Color.B));
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
 						g.FillRectangle(bg,rect2.Left - 1f,rect2.Top,rect2.Width + 2f,rect2.Height + 1f);
@@ -1266,79 +1197,79 @@ namespace EllaNex.EvvinexCharts
 						g.DrawLine(new Pen(br),rect4.Right,rect4.Top,rect4.Right,rect4.Bottom);
 
 						//position the x and y postion of the symbol
-						x_3 = rect3.Left + rect3.Width/2;
-						y_3 = rect3.Top + rect3.Height/2;
+						x_f = rect3.Left + rect3.Width/2;
+						y_f = rect3.Top + rect3.Height/2;
 
 						//create a new pen for the symbol
 						pen = new Pen(temp,2.0f);
 
 						//create a temporary point array for the four-point symbols
-						temp3_2 = new PointF[4];
+						temp3 = new PointF[4];
 
 						//determine which symbol is to be drawn (basically the same story
 						//from before
-						switch(((BarSeries) YSeries[i_3]).Tick)
+						switch(((BarSeries) YSeries[i]).Tick)
 						{
 							case TickMark.Dot:
 								
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8.0f,8.0f);
 								break;
 							case TickMark.Plus:
-								g.DrawLine(pen,x_3,y_3 - 4,x_3,y_3 + 4);
-								g.DrawLine(pen,x_3 - 4,y_3,x_3 + 4,y_3);
+								g.DrawLine(pen,x_f,y_f - 4,x_f,y_f + 4);
+								g.DrawLine(pen,x_f - 4,y_f,x_f + 4,y_f);
 								break;
 							case TickMark.Cross:
-								g.DrawLine(pen,x_3 - 4,y_3 - 4,x_3 + 4,y_3 + 4);
-								g.DrawLine(pen,x_3 + 4,y_3 - 4,x_3 - 4,y_3 + 4);
+								g.DrawLine(pen,x_f - 4,y_f - 4,x_f + 4,y_f + 4);
+								g.DrawLine(pen,x_f + 4,y_f - 4,x_f - 4,y_f + 4);
 								break;
 							case TickMark.Triangle:
 		
 								//create the three points
-								a_3 = 4f;
-								p1_3 = new PointF(x_3,y_3 - a_3);
-								p2_3 = new PointF(x_3 - a_3,y_3 + a_3);
-								p3_3 = new PointF(x_3 + a_3,y_3 + a_3);
+								a = 4f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f + a);
+								p3 = new PointF(x_f + a,y_f + a);
 								//draw triangle
-								temp_3 = new PointF[3];
-								temp_3[0] = p1_3;
-								temp_3[1] = p2_3;
-								temp_3[2] = p3_3;
-								g.FillPolygon(temp,temp_3,FillMode.Winding);
+								triangle = new PointF[3];
+								triangle[0] = p1;
+								triangle[1] = p2;
+								triangle[2] = p3;
+								g.FillPolygon(temp,triangle,FillMode.Winding);
 								break;
 							case TickMark.Square:
-								g.FillRectangle(temp,x_3 - 4,y_3 - 4,8.0f,8.0f);
+								g.FillRectangle(temp,x_f - 4,y_f - 4,8.0f,8.0f);
 								break;
 							case TickMark.Caret:
-								g.DrawLine(pen,x_3 - 4,y_3 - 2,x_3,y_3 + 2);
-								g.DrawLine(pen,x_3,y_3+2,x_3 + 4,y_3 - 2);
+								g.DrawLine(pen,x_f - 4,y_f - 2,x_f,y_f + 2);
+								g.DrawLine(pen,x_f,y_f+2,x_f + 4,y_f - 2);
 								break;
 							case TickMark.Bowtie:
-								a_3 = 4.5f;
-								p1_3 = new PointF(x_3,y_3 - a_3);
-								p2_3 = new PointF(x_3 - a_3,y_3);
-								p3_3 = new PointF(x_3 + a_3,y_3);
-								temp3_2[0] = p1_3;
-								temp3_2[1] = p2_3;
-								temp3_2[2] = p3_3;
-								temp3_2[3] = new PointF(x_3,y_3+a_3);
-								g.FillPolygon(temp,temp3_2,FillMode.Winding);
+								a = 4.5f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f + a,y_f);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f,y_f+a);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							case TickMark.Diamond:
-								a_3 = 4.0f;
-								p1_3 = new PointF(x_3,y_3 - a_3);
-								p2_3 = new PointF(x_3 - a_3,y_3);
-								p3_3 = new PointF(x_3,y_3+a_3);
-								temp3_2[0] = p1_3;
-								temp3_2[1] = p2_3;
-								temp3_2[2] = p3_3;
-								temp3_2[3] = new PointF(x_3 + a_3,y_3);
-								g.FillPolygon(temp,temp3_2,FillMode.Winding);
+								a = 4.0f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f,y_f+a);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f + a,y_f);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							default:
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i_3]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
 							
 
 					}
@@ -1429,12 +1360,12 @@ namespace EllaNex.EvvinexCharts
 					g.DrawLine(new Pen(br),rect1.Left,rect2.Bottom,rect1.Right,rect2.Bottom);
 					g.DrawArc(new Pen(br),rect4.Left - 12f,rect4.Top,24f,24f,270f,90f);
 					//iterate through all of the data sets and draw the actual legend
-					for (i_4 = 0;i_4<numSeries;i_4++)
+					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i_4)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i_4)*12.0f,rect1.Width  - 24,12f);
-						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i_4]).Color.R,((BarSeries) YSeries[i_4]).Color.G,((BarSeries) YSeries[i_4]).Color.B));
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
 						g.FillRectangle(bg,rect2.Left - 1f,rect2.Top,rect2.Width + 2f,rect2.Height + 1f);
@@ -1447,79 +1378,79 @@ namespace EllaNex.EvvinexCharts
 						g.DrawLine(new Pen(br),rect4.Right,rect4.Top,rect4.Right,rect4.Bottom);
 
 						//position the x and y postion of the symbol
-						x_4 = rect3.Left + rect3.Width/2;
-						y_4 = rect3.Top + rect3.Height/2;
+						x_f = rect3.Left + rect3.Width/2;
+						y_f = rect3.Top + rect3.Height/2;
 
 						//create a new pen for the symbol
-						pen7 = new Pen(temp,2.0f);
+						pen = new Pen(temp,2.0f);
 
 						//create a temporary point array for the four-point symbols
-						temp3_3 = new PointF[4];
+						temp3 = new PointF[4];
 
 						//determine which symbol is to be drawn (basically the same story
 						//from before
-						switch(((BarSeries) YSeries[i_4]).Tick)
+						switch(((BarSeries) YSeries[i]).Tick)
 						{
 							case TickMark.Dot:
 								
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 							case TickMark.Plus:
-								g.DrawLine(pen7,x_4,y_4 - 4,x_4,y_4 + 4);
-								g.DrawLine(pen7,x_4 - 4,y_4,x_4 + 4,y_4);
+								g.DrawLine(pen,x_f,y_f - 4,x_f,y_f + 4);
+								g.DrawLine(pen,x_f - 4,y_f,x_f + 4,y_f);
 								break;
 							case TickMark.Cross:
-								g.DrawLine(pen7,x_4 - 4,y_4 - 4,x_4 + 4,y_4 + 4);
-								g.DrawLine(pen7,x_4 + 4,y_4 - 4,x_4 - 4,y_4 + 4);
+								g.DrawLine(pen,x_f - 4,y_f - 4,x_f + 4,y_f + 4);
+								g.DrawLine(pen,x_f + 4,y_f - 4,x_f - 4,y_f + 4);
 								break;
 							case TickMark.Triangle:
 		
 								//create the three points
-								a_4 = 4f;
-								p1_4 = new PointF(x_4,y_4 - a_4);
-								p2_4 = new PointF(x_4 - a_4,y_4 + a_4);
-								p3_4 = new PointF(x_4 + a_4,y_4 + a_4);
+								a = 4f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f + a);
+								p3 = new PointF(x_f + a,y_f + a);
 								//draw triangle
-								temp_4 = new PointF[3];
-								temp_4[0] = p1_4;
-								temp_4[1] = p2_4;
-								temp_4[2] = p3_4;
-								g.FillPolygon(temp,temp_4,FillMode.Winding);
+								triangle = new PointF[3];
+								triangle[0] = p1;
+								triangle[1] = p2;
+								triangle[2] = p3;
+								g.FillPolygon(temp,triangle,FillMode.Winding);
 								break;
 							case TickMark.Square:
-								g.FillRectangle(temp,x_4 - 4,y_4 - 4,8.0f,8.0f);
+								g.FillRectangle(temp,x_f - 4,y_f - 4,8.0f,8.0f);
 								break;
 							case TickMark.Caret:
-								g.DrawLine(pen7,x_4 - 4,y_4 - 2,x_4,y_4 + 2);
-								g.DrawLine(pen7,x_4,y_4+2,x_4 + 4,y_4 - 2);
+								g.DrawLine(pen,x_f - 4,y_f - 2,x_f,y_f + 2);
+								g.DrawLine(pen,x_f,y_f+2,x_f + 4,y_f - 2);
 								break;
 							case TickMark.Bowtie:
-								a_4 = 4.5f;
-								p1_4 = new PointF(x_4,y_4 - a_4);
-								p2_4 = new PointF(x_4 - a_4,y_4);
-								p3_4 = new PointF(x_4 + a_4,y_4);
-								temp3_3[0] = p1_4;
-								temp3_3[1] = p2_4;
-								temp3_3[2] = p3_4;
-								temp3_3[3] = new PointF(x_4,y_4+a_4);
-								g.FillPolygon(temp,temp3_3,FillMode.Winding);
+								a = 4.5f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f + a,y_f);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f,y_f+a);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							case TickMark.Diamond:
-								a_4 = 4.0f;
-								p1_4 = new PointF(x_4,y_4 - a_4);
-								p2_4 = new PointF(x_4 - a_4,y_4);
-								p3_4 = new PointF(x_4,y_4+a_4);
-								temp3_3[0] = p1_4;
-								temp3_3[1] = p2_4;
-								temp3_3[2] = p3_4;
-								temp3_3[3] = new PointF(x_4 + a_4,y_4);
-								g.FillPolygon(temp,temp3_3,FillMode.Winding);
+								a = 4.0f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f,y_f+a);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f + a,y_f);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							default:
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i_4]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
 							
 
 					}
@@ -1607,12 +1538,12 @@ namespace EllaNex.EvvinexCharts
 					g.DrawLine(new Pen(br),rect1.Left,rect2.Bottom,rect1.Right,rect2.Bottom);
 					g.DrawArc(new Pen(br),rect4.Left - 12f,rect4.Top,24f,24f,270f,90f);
 					//iterate through all of the data sets and draw the actual legend
-					for (i_5 = 0;i_5<numSeries;i_5++)
+					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i_5)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i_5)*12.0f,rect1.Width  - 24,12f);
-						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i_5]).Color.R,((BarSeries) YSeries[i_5]).Color.G,((BarSeries) YSeries[i_5]).Color.B));
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
 						g.FillRectangle(bg,rect2.Left - 1f,rect2.Top,rect2.Width + 2f,rect2.Height + 1f);
@@ -1625,79 +1556,79 @@ namespace EllaNex.EvvinexCharts
 						g.DrawLine(new Pen(br),rect4.Right,rect4.Top,rect4.Right,rect4.Bottom);
 
 						//position the x and y postion of the symbol
-						x_5 = rect3.Left + rect3.Width/2;
-						y_5 = rect3.Top + rect3.Height/2;
+						x_f = rect3.Left + rect3.Width/2;
+						y_f = rect3.Top + rect3.Height/2;
 
 						//create a new pen for the symbol
-						pen6 = new Pen(temp,2.0f);
+						pen = new Pen(temp,2.0f);
 
 						//create a temporary point array for the four-point symbols
-						temp3_4 = new PointF[4];
+						temp3 = new PointF[4];
 
 						//determine which symbol is to be drawn (basically the same story
 						//from before
-						switch(((BarSeries) YSeries[i_5]).Tick)
+						switch(((BarSeries) YSeries[i]).Tick)
 						{
 							case TickMark.Dot:
 								
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 							case TickMark.Plus:
-								g.DrawLine(pen6,x_5,y_5 - 4,x_5,y_5 + 4);
-								g.DrawLine(pen6,x_5 - 4,y_5,x_5 + 4,y_5);
+								g.DrawLine(pen,x_f,y_f - 4,x_f,y_f + 4);
+								g.DrawLine(pen,x_f - 4,y_f,x_f + 4,y_f);
 								break;
 							case TickMark.Cross:
-								g.DrawLine(pen6,x_5 - 4,y_5 - 4,x_5 + 4,y_5 + 4);
-								g.DrawLine(pen6,x_5 + 4,y_5 - 4,x_5 - 4,y_5 + 4);
+								g.DrawLine(pen,x_f - 4,y_f - 4,x_f + 4,y_f + 4);
+								g.DrawLine(pen,x_f + 4,y_f - 4,x_f - 4,y_f + 4);
 								break;
 							case TickMark.Triangle:
 		
 								//create the three points
-								a_5 = 4f;
-								p1_5 = new PointF(x_5,y_5 - a_5);
-								p2_5 = new PointF(x_5 - a_5,y_5 + a_5);
-								p3_5 = new PointF(x_5 + a_5,y_5 + a_5);
+								a = 4f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f + a);
+								p3 = new PointF(x_f + a,y_f + a);
 								//draw triangle
-								temp_5 = new PointF[3];
-								temp_5[0] = p1_5;
-								temp_5[1] = p2_5;
-								temp_5[2] = p3_5;
-								g.FillPolygon(temp,temp_5,FillMode.Winding);
+								triangle = new PointF[3];
+								triangle[0] = p1;
+								triangle[1] = p2;
+								triangle[2] = p3;
+								g.FillPolygon(temp,triangle,FillMode.Winding);
 								break;
 							case TickMark.Square:
-								g.FillRectangle(temp,x_5 - 4,y_5 - 4,8.0f,8.0f);
+								g.FillRectangle(temp,x_f - 4,y_f - 4,8.0f,8.0f);
 								break;
 							case TickMark.Caret:
-								g.DrawLine(pen6,x_5 - 4,y_5 - 2,x_5,y_5 + 2);
-								g.DrawLine(pen6,x_5,y_5+2,x_5 + 4,y_5 - 2);
+								g.DrawLine(pen,x_f - 4,y_f - 2,x_f,y_f + 2);
+								g.DrawLine(pen,x_f,y_f+2,x_f + 4,y_f - 2);
 								break;
 							case TickMark.Bowtie:
-								a_5 = 4.5f;
-								p1_5 = new PointF(x_5,y_5 - a_5);
-								p2_5 = new PointF(x_5 - a_5,y_5);
-								p3_5 = new PointF(x_5 + a_5,y_5);
-								temp3_4[0] = p1_5;
-								temp3_4[1] = p2_5;
-								temp3_4[2] = p3_5;
-								temp3_4[3] = new PointF(x_5,y_5+a_5);
-								g.FillPolygon(temp,temp3_4,FillMode.Winding);
+								a = 4.5f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f + a,y_f);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f,y_f+a);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							case TickMark.Diamond:
-								a_5 = 4.0f;
-								p1_5 = new PointF(x_5,y_5 - a_5);
-								p2_5 = new PointF(x_5 - a_5,y_5);
-								p3_5 = new PointF(x_5,y_5+a_5);
-								temp3_4[0] = p1_5;
-								temp3_4[1] = p2_5;
-								temp3_4[2] = p3_5;
-								temp3_4[3] = new PointF(x_5 + a_5,y_5);
-								g.FillPolygon(temp,temp3_4,FillMode.Winding);
+								a = 4.0f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f,y_f+a);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f + a,y_f);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							default:
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i_5]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
 							
 
 					}
@@ -1788,12 +1719,12 @@ namespace EllaNex.EvvinexCharts
 					g.DrawLine(new Pen(br),rect1.Left,rect2.Bottom,rect1.Right,rect2.Bottom);
 					g.DrawArc(new Pen(br),rect4.Left - 12f,rect4.Top,24f,24f,270f,90f);
 					//iterate through all of the data sets and draw the actual legend
-					for (i_6 = 0;i_6<numSeries;i_6++)
+					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i_6)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i_6)*12.0f,rect1.Width  - 24,12f);
-						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i_6]).Color.R,((BarSeries) YSeries[i_6]).Color.G,((BarSeries) YSeries[i_6]).Color.B));
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
 						g.FillRectangle(bg,rect2.Left - 1f,rect2.Top,rect2.Width + 2f,rect2.Height + 1f);
@@ -1806,79 +1737,79 @@ namespace EllaNex.EvvinexCharts
 						g.DrawLine(new Pen(br),rect4.Right,rect4.Top,rect4.Right,rect4.Bottom);
 
 						//position the x and y postion of the symbol
-						x_6 = rect3.Left + rect3.Width/2;
-						y_6 = rect3.Top + rect3.Height/2;
+						x_f = rect3.Left + rect3.Width/2;
+						y_f = rect3.Top + rect3.Height/2;
 
 						//create a new pen for the symbol
-						pen2 = new Pen(temp,2.0f);
+						pen = new Pen(temp,2.0f);
 
 						//create a temporary point array for the four-point symbols
-						temp3_5 = new PointF[4];
+						temp3 = new PointF[4];
 
 						//determine which symbol is to be drawn (basically the same story
 						//from before
-						switch(((BarSeries) YSeries[i_6]).Tick)
+						switch(((BarSeries) YSeries[i]).Tick)
 						{
 							case TickMark.Dot:
 								
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 							case TickMark.Plus:
-								g.DrawLine(pen2,x_6,y_6 - 4,x_6,y_6 + 4);
-								g.DrawLine(pen2,x_6 - 4,y_6,x_6 + 4,y_6);
+								g.DrawLine(pen,x_f,y_f - 4,x_f,y_f + 4);
+								g.DrawLine(pen,x_f - 4,y_f,x_f + 4,y_f);
 								break;
 							case TickMark.Cross:
-								g.DrawLine(pen2,x_6 - 4,y_6 - 4,x_6 + 4,y_6 + 4);
-								g.DrawLine(pen2,x_6 + 4,y_6 - 4,x_6 - 4,y_6 + 4);
+								g.DrawLine(pen,x_f - 4,y_f - 4,x_f + 4,y_f + 4);
+								g.DrawLine(pen,x_f + 4,y_f - 4,x_f - 4,y_f + 4);
 								break;
 							case TickMark.Triangle:
 		
 								//create the three points
-								a_6 = 4f;
-								p1_6 = new PointF(x_6,y_6 - a_6);
-								p2_6 = new PointF(x_6 - a_6,y_6 + a_6);
-								p3_6 = new PointF(x_6 + a_6,y_6 + a_6);
+								a = 4f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f + a);
+								p3 = new PointF(x_f + a,y_f + a);
 								//draw triangle
-								temp_6 = new PointF[3];
-								temp_6[0] = p1_6;
-								temp_6[1] = p2_6;
-								temp_6[2] = p3_6;
-								g.FillPolygon(temp,temp_6,FillMode.Winding);
+								triangle = new PointF[3];
+								triangle[0] = p1;
+								triangle[1] = p2;
+								triangle[2] = p3;
+								g.FillPolygon(temp,triangle,FillMode.Winding);
 								break;
 							case TickMark.Square:
-								g.FillRectangle(temp,x_6 - 4,y_6 - 4,8.0f,8.0f);
+								g.FillRectangle(temp,x_f - 4,y_f - 4,8.0f,8.0f);
 								break;
 							case TickMark.Caret:
-								g.DrawLine(pen2,x_6 - 4,y_6 - 2,x_6,y_6 + 2);
-								g.DrawLine(pen2,x_6,y_6+2,x_6 + 4,y_6 - 2);
+								g.DrawLine(pen,x_f - 4,y_f - 2,x_f,y_f + 2);
+								g.DrawLine(pen,x_f,y_f+2,x_f + 4,y_f - 2);
 								break;
 							case TickMark.Bowtie:
-								a_6 = 4.5f;
-								p1_6 = new PointF(x_6,y_6 - a_6);
-								p2_6 = new PointF(x_6 - a_6,y_6);
-								p3_6 = new PointF(x_6 + a_6,y_6);
-								temp3_5[0] = p1_6;
-								temp3_5[1] = p2_6;
-								temp3_5[2] = p3_6;
-								temp3_5[3] = new PointF(x_6,y_6+a_6);
-								g.FillPolygon(temp,temp3_5,FillMode.Winding);
+								a = 4.5f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f + a,y_f);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f,y_f+a);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							case TickMark.Diamond:
-								a_6 = 4.0f;
-								p1_6 = new PointF(x_6,y_6 - a_6);
-								p2_6 = new PointF(x_6 - a_6,y_6);
-								p3_6 = new PointF(x_6,y_6+a_6);
-								temp3_5[0] = p1_6;
-								temp3_5[1] = p2_6;
-								temp3_5[2] = p3_6;
-								temp3_5[3] = new PointF(x_6 + a_6,y_6);
-								g.FillPolygon(temp,temp3_5,FillMode.Winding);
+								a = 4.0f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f,y_f+a);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f + a,y_f);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							default:
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i_6]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
 							
 
 					}
@@ -1965,12 +1896,12 @@ namespace EllaNex.EvvinexCharts
 					g.DrawLine(new Pen(br),rect1.Left,rect2.Bottom,rect1.Right,rect2.Bottom);
 					g.DrawArc(new Pen(br),rect4.Left - 12f,rect4.Top,24f,24f,270f,90f);
 					//iterate through all of the data sets and draw the actual legend
-					for (i_7 = 0;i_7<numSeries;i_7++)
+					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i_7)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i_7)*12.0f,rect1.Width  - 24,12f);
-						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i_7]).Color.R,((BarSeries) YSeries[i_7]).Color.G,((BarSeries) YSeries[i_7]).Color.B));
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
 						g.FillRectangle(bg,rect2.Left - 1f,rect2.Top,rect2.Width + 2f,rect2.Height + 1f);
@@ -1983,79 +1914,79 @@ namespace EllaNex.EvvinexCharts
 						g.DrawLine(new Pen(br),rect4.Right,rect4.Top,rect4.Right,rect4.Bottom);
 
 						//position the x and y postion of the symbol
-						x_7 = rect3.Left + rect3.Width/2;
-						y_7 = rect3.Top + rect3.Height/2;
+						x_f = rect3.Left + rect3.Width/2;
+						y_f = rect3.Top + rect3.Height/2;
 
 						//create a new pen for the symbol
-						pen4 = new Pen(temp,2.0f);
+						pen = new Pen(temp,2.0f);
 
 						//create a temporary point array for the four-point symbols
-						temp3_6 = new PointF[4];
+						temp3 = new PointF[4];
 
 						//determine which symbol is to be drawn (basically the same story
 						//from before
-						switch(((BarSeries) YSeries[i_7]).Tick)
+						switch(((BarSeries) YSeries[i]).Tick)
 						{
 							case TickMark.Dot:
 								
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 							case TickMark.Plus:
-								g.DrawLine(pen4,x_7,y_7 - 4,x_7,y_7 + 4);
-								g.DrawLine(pen4,x_7 - 4,y_7,x_7 + 4,y_7);
+								g.DrawLine(pen,x_f,y_f - 4,x_f,y_f + 4);
+								g.DrawLine(pen,x_f - 4,y_f,x_f + 4,y_f);
 								break;
 							case TickMark.Cross:
-								g.DrawLine(pen4,x_7 - 4,y_7 - 4,x_7 + 4,y_7 + 4);
-								g.DrawLine(pen4,x_7 + 4,y_7 - 4,x_7 - 4,y_7 + 4);
+								g.DrawLine(pen,x_f - 4,y_f - 4,x_f + 4,y_f + 4);
+								g.DrawLine(pen,x_f + 4,y_f - 4,x_f - 4,y_f + 4);
 								break;
 							case TickMark.Triangle:
 		
 								//create the three points
-								a_7 = 4f;
-								p1_7 = new PointF(x_7,y_7 - a_7);
-								p2_7 = new PointF(x_7 - a_7,y_7 + a_7);
-								p3_7 = new PointF(x_7 + a_7,y_7 + a_7);
+								a = 4f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f + a);
+								p3 = new PointF(x_f + a,y_f + a);
 								//draw triangle
-								temp_7 = new PointF[3];
-								temp_7[0] = p1_7;
-								temp_7[1] = p2_7;
-								temp_7[2] = p3_7;
-								g.FillPolygon(temp,temp_7,FillMode.Winding);
+								triangle = new PointF[3];
+								triangle[0] = p1;
+								triangle[1] = p2;
+								triangle[2] = p3;
+								g.FillPolygon(temp,triangle,FillMode.Winding);
 								break;
 							case TickMark.Square:
-								g.FillRectangle(temp,x_7 - 4,y_7 - 4,8.0f,8.0f);
+								g.FillRectangle(temp,x_f - 4,y_f - 4,8.0f,8.0f);
 								break;
 							case TickMark.Caret:
-								g.DrawLine(pen4,x_7 - 4,y_7 - 2,x_7,y_7 + 2);
-								g.DrawLine(pen4,x_7,y_7+2,x_7 + 4,y_7 - 2);
+								g.DrawLine(pen,x_f - 4,y_f - 2,x_f,y_f + 2);
+								g.DrawLine(pen,x_f,y_f+2,x_f + 4,y_f - 2);
 								break;
 							case TickMark.Bowtie:
-								a_7 = 4.5f;
-								p1_7 = new PointF(x_7,y_7 - a_7);
-								p2_7 = new PointF(x_7 - a_7,y_7);
-								p3_7 = new PointF(x_7 + a_7,y_7);
-								temp3_6[0] = p1_7;
-								temp3_6[1] = p2_7;
-								temp3_6[2] = p3_7;
-								temp3_6[3] = new PointF(x_7,y_7+a_7);
-								g.FillPolygon(temp,temp3_6,FillMode.Winding);
+								a = 4.5f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f + a,y_f);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f,y_f+a);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							case TickMark.Diamond:
-								a_7 = 4.0f;
-								p1_7 = new PointF(x_7,y_7 - a_7);
-								p2_7 = new PointF(x_7 - a_7,y_7);
-								p3_7 = new PointF(x_7,y_7+a_7);
-								temp3_6[0] = p1_7;
-								temp3_6[1] = p2_7;
-								temp3_6[2] = p3_7;
-								temp3_6[3] = new PointF(x_7 + a_7,y_7);
-								g.FillPolygon(temp,temp3_6,FillMode.Winding);
+								a = 4.0f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f,y_f+a);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f + a,y_f);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							default:
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i_7]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
 							
 
 					}
@@ -2142,12 +2073,12 @@ namespace EllaNex.EvvinexCharts
 					g.DrawLine(new Pen(br),rect1.Left,rect2.Bottom,rect1.Right,rect2.Bottom);
 					g.DrawArc(new Pen(br),rect4.Left - 12f,rect4.Top,24f,24f,270f,90f);
 					//iterate through all of the data sets and draw the actual legend
-					for (i_8 = 0;i_8<numSeries;i_8++)
+					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i_8)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i_8)*12.0f,rect1.Width  - 24,12f);
-						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i_8]).Color.R,((BarSeries) YSeries[i_8]).Color.G,((BarSeries) YSeries[i_8]).Color.B));
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
 						g.FillRectangle(bg,rect2.Left - 1f,rect2.Top,rect2.Width + 2f,rect2.Height + 1f);
@@ -2160,79 +2091,79 @@ namespace EllaNex.EvvinexCharts
 						g.DrawLine(new Pen(br),rect4.Right,rect4.Top,rect4.Right,rect4.Bottom);
 
 						//position the x and y postion of the symbol
-						x_8 = rect3.Left + rect3.Width/2;
-						y_8 = rect3.Top + rect3.Height/2;
+						x_f = rect3.Left + rect3.Width/2;
+						y_f = rect3.Top + rect3.Height/2;
 
 						//create a new pen for the symbol
-						pen5 = new Pen(temp,2.0f);
+						pen = new Pen(temp,2.0f);
 
 						//create a temporary point array for the four-point symbols
-						temp3_7 = new PointF[4];
+						temp3 = new PointF[4];
 
 						//determine which symbol is to be drawn (basically the same story
 						//from before
-						switch(((BarSeries) YSeries[i_8]).Tick)
+						switch(((BarSeries) YSeries[i]).Tick)
 						{
 							case TickMark.Dot:
 								
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 							case TickMark.Plus:
-								g.DrawLine(pen5,x_8,y_8 - 4,x_8,y_8 + 4);
-								g.DrawLine(pen5,x_8 - 4,y_8,x_8 + 4,y_8);
+								g.DrawLine(pen,x_f,y_f - 4,x_f,y_f + 4);
+								g.DrawLine(pen,x_f - 4,y_f,x_f + 4,y_f);
 								break;
 							case TickMark.Cross:
-								g.DrawLine(pen5,x_8 - 4,y_8 - 4,x_8 + 4,y_8 + 4);
-								g.DrawLine(pen5,x_8 + 4,y_8 - 4,x_8 - 4,y_8 + 4);
+								g.DrawLine(pen,x_f - 4,y_f - 4,x_f + 4,y_f + 4);
+								g.DrawLine(pen,x_f + 4,y_f - 4,x_f - 4,y_f + 4);
 								break;
 							case TickMark.Triangle:
 		
 								//create the three points
-								a_8 = 4f;
-								p1_8 = new PointF(x_8,y_8 - a_8);
-								p2_8 = new PointF(x_8 - a_8,y_8 + a_8);
-								p3_8 = new PointF(x_8 + a_8,y_8 + a_8);
+								a = 4f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f + a);
+								p3 = new PointF(x_f + a,y_f + a);
 								//draw triangle
-								temp_8 = new PointF[3];
-								temp_8[0] = p1_8;
-								temp_8[1] = p2_8;
-								temp_8[2] = p3_8;
-								g.FillPolygon(temp,temp_8,FillMode.Winding);
+								triangle = new PointF[3];
+								triangle[0] = p1;
+								triangle[1] = p2;
+								triangle[2] = p3;
+								g.FillPolygon(temp,triangle,FillMode.Winding);
 								break;
 							case TickMark.Square:
-								g.FillRectangle(temp,x_8 - 4,y_8 - 4,8.0f,8.0f);
+								g.FillRectangle(temp,x_f - 4,y_f - 4,8.0f,8.0f);
 								break;
 							case TickMark.Caret:
-								g.DrawLine(pen5,x_8 - 4,y_8 - 2,x_8,y_8 + 2);
-								g.DrawLine(pen5,x_8,y_8+2,x_8 + 4,y_8 - 2);
+								g.DrawLine(pen,x_f - 4,y_f - 2,x_f,y_f + 2);
+								g.DrawLine(pen,x_f,y_f+2,x_f + 4,y_f - 2);
 								break;
 							case TickMark.Bowtie:
-								a_8 = 4.5f;
-								p1_8 = new PointF(x_8,y_8 - a_8);
-								p2_8 = new PointF(x_8 - a_8,y_8);
-								p3_8 = new PointF(x_8 + a_8,y_8);
-								temp3_7[0] = p1_8;
-								temp3_7[1] = p2_8;
-								temp3_7[2] = p3_8;
-								temp3_7[3] = new PointF(x_8,y_8+a_8);
-								g.FillPolygon(temp,temp3_7,FillMode.Winding);
+								a = 4.5f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f + a,y_f);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f,y_f+a);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							case TickMark.Diamond:
-								a_8 = 4.0f;
-								p1_8 = new PointF(x_8,y_8 - a_8);
-								p2_8 = new PointF(x_8 - a_8,y_8);
-								p3_8 = new PointF(x_8,y_8+a_8);
-								temp3_7[0] = p1_8;
-								temp3_7[1] = p2_8;
-								temp3_7[2] = p3_8;
-								temp3_7[3] = new PointF(x_8 + a_8,y_8);
-								g.FillPolygon(temp,temp3_7,FillMode.Winding);
+								a = 4.0f;
+								p1 = new PointF(x_f,y_f - a);
+								p2 = new PointF(x_f - a,y_f);
+								p3 = new PointF(x_f,y_f+a);
+								temp3[0] = p1;
+								temp3[1] = p2;
+								temp3[2] = p3;
+								temp3[3] = new PointF(x_f + a,y_f);
+								g.FillPolygon(temp,temp3,FillMode.Winding);
 								break;
 							default:
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i_8]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
 							
 
 					}
