@@ -742,8 +742,8 @@ namespace EllaNex.EvvinexCharts
 
 			// Text, outlines and fills all share LegAlpha, so the legend's transparency is uniform
 			// and set by that one value.
-			tBrush = new SolidBrush(Color.FromArgb((int)LegAlpha, (int)AxesColor.R, (int)AxesColor.G, (int)AxesColor.B));
-			tBack = new SolidBrush(Color.FromArgb((int)LegAlpha, (int)LegColor.R, (int)LegColor.G, (int)LegColor.B));
+			tBrush = new SolidBrush(Color.FromArgb(LegAlpha, AxesColor.R, AxesColor.G, AxesColor.B));
+			tBack = new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R, LegColor.G, LegColor.B));
 
 			StringFormat sFormatNormal = new StringFormat(StringFormatFlags.NoWrap);
 			sFormatNormal.Alignment = StringAlignment.Center;
@@ -853,9 +853,9 @@ namespace EllaNex.EvvinexCharts
 					{
 						// A 23.8-pixel pie inset by 0.1 fills just inside the 24-pixel arc outline
 						// drawn later, rounding the top-left corner.
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
-						g.FillRectangle(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
+						g.FillRectangle(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
 					}
 					else
 					{
@@ -883,7 +883,7 @@ namespace EllaNex.EvvinexCharts
 
 						bSeriesNameBuffer = new RectangleF(tLegend.Left + 12, tLegend.Top + (i + 1) * (txtSize + 2), tLegend.Width - 24, txtSize + 2);
 				
-						sBrush = new SolidBrush(Color.FromArgb((int)LegAlpha, (int)((LineSeries)YSeries[i]).Color.R, (int)((LineSeries)YSeries[i]).Color.G, (int)((LineSeries)YSeries[i]).Color.B));
+						sBrush = new SolidBrush(Color.FromArgb(LegAlpha, ((LineSeries)YSeries[i]).Color.R, ((LineSeries)YSeries[i]).Color.G, ((LineSeries)YSeries[i]).Color.B));
 
 						// Draw legend creation
 						g.FillRectangle(tBack, bArcSeriesBuffer.Left, bArcSeriesBuffer.Top, bArcSeriesBuffer.Width, bArcSeriesBuffer.Height + 1);
@@ -1098,9 +1098,9 @@ namespace EllaNex.EvvinexCharts
 					
 					if(LegColor.R > 20 && LegColor.G > 20 && LegColor.B > 20)
 					{
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
-						g.FillRectangle(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
+						g.FillRectangle(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
 					}
 					else
 					{
@@ -1125,7 +1125,7 @@ namespace EllaNex.EvvinexCharts
 
 						bSeriesNameBuffer = new RectangleF(tLegend.Left + 12, tLegend.Top + (i + 1) * (txtSize + 2), tLegend.Width - 24, txtSize + 2);
 				
-						sBrush = new SolidBrush(Color.FromArgb((int)LegAlpha, (int)((LineSeries)YSeries[i]).Color.R, (int)((LineSeries)YSeries[i]).Color.G, (int)((LineSeries)YSeries[i]).Color.B));
+						sBrush = new SolidBrush(Color.FromArgb(LegAlpha, ((LineSeries)YSeries[i]).Color.R, ((LineSeries)YSeries[i]).Color.G, ((LineSeries)YSeries[i]).Color.B));
 
 						// Draw legend creation
 						g.FillRectangle(tBack, bArcSeriesBuffer.Left, bArcSeriesBuffer.Top, bArcSeriesBuffer.Width, bArcSeriesBuffer.Height + 1);
@@ -1335,9 +1335,9 @@ namespace EllaNex.EvvinexCharts
 					
 					if(LegColor.R > 20 && LegColor.G > 20 && LegColor.B > 20)
 					{
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
-						g.FillRectangle(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
+						g.FillRectangle(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
 					}
 					else
 					{
@@ -1362,7 +1362,7 @@ namespace EllaNex.EvvinexCharts
 
 						bSeriesNameBuffer = new RectangleF(tLegend.Left + 12, tLegend.Top + (i + 1) * (txtSize + 2), tLegend.Width - 24, txtSize + 2);
 				
-						sBrush = new SolidBrush(Color.FromArgb((int)LegAlpha, (int)((LineSeries)YSeries[i]).Color.R, (int)((LineSeries)YSeries[i]).Color.G, (int)((LineSeries)YSeries[i]).Color.B));
+						sBrush = new SolidBrush(Color.FromArgb(LegAlpha, ((LineSeries)YSeries[i]).Color.R, ((LineSeries)YSeries[i]).Color.G, ((LineSeries)YSeries[i]).Color.B));
 
 						// Draw legend creation
 						g.FillRectangle(tBack, bArcSeriesBuffer.Left, bArcSeriesBuffer.Top, bArcSeriesBuffer.Width, bArcSeriesBuffer.Height + 1);
@@ -1571,9 +1571,9 @@ namespace EllaNex.EvvinexCharts
 					
 					if(LegColor.R > 20 && LegColor.G > 20 && LegColor.B > 20)
 					{
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
-						g.FillRectangle(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
+						g.FillRectangle(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
 					}
 					else
 					{
@@ -1598,7 +1598,7 @@ namespace EllaNex.EvvinexCharts
 
 						bSeriesNameBuffer = new RectangleF(tLegend.Left + 12, tLegend.Top + (i + 1) * (txtSize + 2), tLegend.Width - 24, txtSize + 2);
 				
-						sBrush = new SolidBrush(Color.FromArgb((int)LegAlpha, (int)((LineSeries)YSeries[i]).Color.R, (int)((LineSeries)YSeries[i]).Color.G, (int)((LineSeries)YSeries[i]).Color.B));
+						sBrush = new SolidBrush(Color.FromArgb(LegAlpha, ((LineSeries)YSeries[i]).Color.R, ((LineSeries)YSeries[i]).Color.G, ((LineSeries)YSeries[i]).Color.B));
 
 						// Draw legend creation
 						g.FillRectangle(tBack, bArcSeriesBuffer.Left, bArcSeriesBuffer.Top, bArcSeriesBuffer.Width, bArcSeriesBuffer.Height + 1);
@@ -1805,9 +1805,9 @@ namespace EllaNex.EvvinexCharts
 
 					if(LegColor.R > 20 && LegColor.G > 20 && LegColor.B > 20)
 					{
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
-						g.FillRectangle(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
+						g.FillRectangle(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
 					}
 					else
 					{
@@ -1832,7 +1832,7 @@ namespace EllaNex.EvvinexCharts
 
 						bSeriesNameBuffer = new RectangleF(tLegend.Left + 12, tLegend.Top + (i + 1) * (txtSize + 2), tLegend.Width - 24, txtSize + 2);
 				
-						sBrush = new SolidBrush(Color.FromArgb((int)LegAlpha, (int)((LineSeries)YSeries[i]).Color.R, (int)((LineSeries)YSeries[i]).Color.G, (int)((LineSeries)YSeries[i]).Color.B));
+						sBrush = new SolidBrush(Color.FromArgb(LegAlpha, ((LineSeries)YSeries[i]).Color.R, ((LineSeries)YSeries[i]).Color.G, ((LineSeries)YSeries[i]).Color.B));
 
 						// Draw legend creation
 						g.FillRectangle(tBack, bArcSeriesBuffer.Left, bArcSeriesBuffer.Top, bArcSeriesBuffer.Width, bArcSeriesBuffer.Height + 1);
@@ -2041,9 +2041,9 @@ namespace EllaNex.EvvinexCharts
 
 					if(LegColor.R > 20 && LegColor.G > 20 && LegColor.B > 20)
 					{
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
-						g.FillRectangle(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
+						g.FillRectangle(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
 					}
 					else
 					{
@@ -2068,7 +2068,7 @@ namespace EllaNex.EvvinexCharts
 
 						bSeriesNameBuffer = new RectangleF(tLegend.Left + 12, tLegend.Top + (i + 1) * (txtSize + 2), tLegend.Width - 24, txtSize + 2);
 				
-						sBrush = new SolidBrush(Color.FromArgb((int)LegAlpha, (int)((LineSeries)YSeries[i]).Color.R, (int)((LineSeries)YSeries[i]).Color.G, (int)((LineSeries)YSeries[i]).Color.B));
+						sBrush = new SolidBrush(Color.FromArgb(LegAlpha, ((LineSeries)YSeries[i]).Color.R, ((LineSeries)YSeries[i]).Color.G, ((LineSeries)YSeries[i]).Color.B));
 
 						// Draw legend creation
 						g.FillRectangle(tBack, bArcSeriesBuffer.Left, bArcSeriesBuffer.Top, bArcSeriesBuffer.Width, bArcSeriesBuffer.Height + 1);
@@ -2277,9 +2277,9 @@ namespace EllaNex.EvvinexCharts
 
 					if(LegColor.R > 20 && LegColor.G > 20 && LegColor.B > 20)
 					{
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
-						g.FillRectangle(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);			
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
+						g.FillRectangle(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);			
 					}
 					else
 					{
@@ -2304,7 +2304,7 @@ namespace EllaNex.EvvinexCharts
 
 						bSeriesNameBuffer = new RectangleF(tLegend.Left + 12, tLegend.Top + (i + 1) * (txtSize + 2), tLegend.Width - 24, txtSize + 2);
 				
-						sBrush = new SolidBrush(Color.FromArgb((int)LegAlpha, (int)((LineSeries)YSeries[i]).Color.R, (int)((LineSeries)YSeries[i]).Color.G, (int)((LineSeries)YSeries[i]).Color.B));
+						sBrush = new SolidBrush(Color.FromArgb(LegAlpha, ((LineSeries)YSeries[i]).Color.R, ((LineSeries)YSeries[i]).Color.G, ((LineSeries)YSeries[i]).Color.B));
 
 						// Draw legend creation
 						g.FillRectangle(tBack, bArcSeriesBuffer.Left, bArcSeriesBuffer.Top, bArcSeriesBuffer.Width, bArcSeriesBuffer.Height + 1);
@@ -2512,9 +2512,9 @@ namespace EllaNex.EvvinexCharts
 
 					if(LegColor.R > 20 && LegColor.G > 20 && LegColor.B > 20)
 					{
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
-						g.FillRectangle(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
-						g.FillPie(new SolidBrush(Color.FromArgb((int)LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tArcSeriesBuffer.Left + 0.1F, tArcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 180, 90);
+						g.FillRectangle(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), tSeriesNameBuffer.Left - 1, tSeriesNameBuffer.Top, tSeriesNameBuffer.Width + 2, tSeriesNameBuffer.Height + 1);
+						g.FillPie(new SolidBrush(Color.FromArgb(LegAlpha, LegColor.R - 20, LegColor.G - 20, LegColor.B - 20)), arcSeriesBuffer.Left - 11.9F, arcSeriesBuffer.Top + 0.1F, 23.8F, 23.8F, 270, 90);
 					}
 					else
 					{
@@ -2539,7 +2539,7 @@ namespace EllaNex.EvvinexCharts
 
 						bSeriesNameBuffer = new RectangleF(tLegend.Left + 12, tLegend.Top + (i + 1) * (txtSize + 2), tLegend.Width - 24, txtSize + 2);
 				
-						sBrush = new SolidBrush(Color.FromArgb((int)LegAlpha, (int)((LineSeries)YSeries[i]).Color.R, (int)((LineSeries)YSeries[i]).Color.G, (int)((LineSeries)YSeries[i]).Color.B));
+						sBrush = new SolidBrush(Color.FromArgb(LegAlpha, ((LineSeries)YSeries[i]).Color.R, ((LineSeries)YSeries[i]).Color.G, ((LineSeries)YSeries[i]).Color.B));
 
 						// Draw legend creation
 						g.FillRectangle(tBack, bArcSeriesBuffer.Left, bArcSeriesBuffer.Top, bArcSeriesBuffer.Width, bArcSeriesBuffer.Height + 1);

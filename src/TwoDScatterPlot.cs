@@ -442,7 +442,7 @@ namespace EllaNex.EvvinexCharts
 			if(GraphCommon.Mismatched(YSeries,XPoints)!=null)
 				return;
 		
-			double mx=(double)x,my=(double)y;
+			double mx=x,my=y;
 			// This starting distance (2^31 pixels) is larger than any on-screen distance, so the
 			// first real point always replaces it.
 			double d,dmin=Math.Pow(2,31);
@@ -462,7 +462,7 @@ namespace EllaNex.EvvinexCharts
 				// Screen x is found by linear interpolation between GraphOrigin.X and
 				// GraphExtent.X. If every x value is equal, the range is taken one unit wide, as
 				// the plot is drawn.
-				xPixels[i]=(((double)XPoints[i]-XSeriesMin)/GraphCommon.Span(XSeriesMin,XSeriesMax))*((double)GraphExtent.X-(double)GraphOrigin.X) + (double)GraphOrigin.X;
+				xPixels[i]=(((double)XPoints[i]-XSeriesMin)/GraphCommon.Span(XSeriesMin,XSeriesMax))*(GraphExtent.X-GraphOrigin.X) + GraphOrigin.X;
 				}
 
 			for (int i=0;i<YSeries.Count;i++)
@@ -476,7 +476,7 @@ namespace EllaNex.EvvinexCharts
 					// Screen y grows downward, so the value is subtracted from GraphOrigin.Y, the
 					// bottom of the plot. With origin 400, extent 50 and a value halfway through
 					// the range, the result is 400-0.5*350 = 225.
-					yPixels[j]=(double)GraphOrigin.Y - (((double)sc.Data[j]-YSeriesMin)/GraphCommon.Span(YSeriesMin,YSeriesMax))*((double)GraphOrigin.Y-(double)GraphExtent.Y);
+					yPixels[j]=GraphOrigin.Y - (((double)sc.Data[j]-YSeriesMin)/GraphCommon.Span(YSeriesMin,YSeriesMax))*(GraphOrigin.Y-GraphExtent.Y);
 				
 					// This is the Euclidean distance in pixels from the click. The comparison is
 					// strict, so on a tie the first point found (lowest series, then lowest index)
@@ -721,10 +721,10 @@ namespace EllaNex.EvvinexCharts
 
 					// Centres the legend horizontally between the plot edges. With origin 50,
 					// extent 450 and width 100, xc = (450-50-100)/2+50 = 200.
-					xc=((float)GraphExtent.X-(float)GraphOrigin.X-Size_x)/2+(float)GraphOrigin.X;  //center
+					xc=(GraphExtent.X-GraphOrigin.X-Size_x)/2+GraphOrigin.X;  //center
 					// GraphExtent.Y is the top of the plot, since screen y grows downward, so the
 					// legend sits 5 pixels below the top edge.
-					yc=(float)GraphExtent.Y+5;	//top-center
+					yc=GraphExtent.Y+5;	//top-center
 
 					//top legend area
 					Mine=new RectangleF(xc,yc,Size_x,Size_y);
@@ -743,7 +743,7 @@ namespace EllaNex.EvvinexCharts
 				
 					// The legend is skipped entirely, not clipped, if it would reach below the
 					// bottom of the plot.
-					if(Mine.Bottom>(float)GraphOrigin.Y)  //off the screen, or too small
+					if(Mine.Bottom>GraphOrigin.Y)  //off the screen, or too small
 						return;
 
 					// Both end caps are 12 pixels wide, so anything narrower than 24 would give
@@ -975,8 +975,8 @@ namespace EllaNex.EvvinexCharts
 					Size_y=12*(YSeries.Count+1);
 
 					// Right-aligned 5 pixels inside the right edge of the plot.
-					xc=((float)GraphExtent.X-Size_x-5);  //right
-					yc=(float)GraphExtent.Y+5;	//top
+					xc=(GraphExtent.X-Size_x-5);  //right
+					yc=GraphExtent.Y+5;	//top
 
 					//top legend area
 					Mine=new RectangleF(xc,yc,Size_x,Size_y);
@@ -991,7 +991,7 @@ namespace EllaNex.EvvinexCharts
 					if((12.0f*(h+2))>Mine.Height)
 						Mine.Height=(12.0f*(h+2));
 				
-					if(Mine.Bottom>(float)GraphOrigin.Y)  //off the screen, or too small
+					if(Mine.Bottom>GraphOrigin.Y)  //off the screen, or too small
 						return;
 
 					if(Mine.Width<24)  //off the screen, or too small
@@ -1174,7 +1174,7 @@ namespace EllaNex.EvvinexCharts
 					Size_y=12*(YSeries.Count+1);
 
 					xc=GraphOrigin.X+5;  //left
-					yc=(float)GraphExtent.Y+5;	//top
+					yc=GraphExtent.Y+5;	//top
 
 					//top legend area
 					Mine=new RectangleF(xc,yc,Size_x,Size_y);
@@ -1189,7 +1189,7 @@ namespace EllaNex.EvvinexCharts
 					if((12.0f*(h+2))>Mine.Height)
 						Mine.Height=(12.0f*(h+2));
 				
-					if(Mine.Bottom>(float)GraphOrigin.Y)  //off the screen, or too small
+					if(Mine.Bottom>GraphOrigin.Y)  //off the screen, or too small
 						return;
 
 					if(Mine.Width<24)  //off the screen, or too small
@@ -1387,7 +1387,7 @@ namespace EllaNex.EvvinexCharts
 					if((12.0f*(h+2))>Mine.Height)
 						Mine.Height=(12.0f*(h+2));
 				
-					if(Mine.Bottom>(float)GraphOrigin.Y)  //off the screen, or too small
+					if(Mine.Bottom>GraphOrigin.Y)  //off the screen, or too small
 						return;
 
 					if(Mine.Width<24)  //off the screen, or too small
@@ -1567,7 +1567,7 @@ namespace EllaNex.EvvinexCharts
 					Size_x=LegendSizeX;
 					Size_y=12*(YSeries.Count+1);
 
-					xc=((float)GraphExtent.X-5-Size_x);  //right
+					xc=(GraphExtent.X-5-Size_x);  //right
 					yc=(float)GraphExtent.Y+((float)GraphOrigin.Y-(float)GraphExtent.Y)/2-Size_y/2;	//middle
 
 					//top legend area
@@ -1583,7 +1583,7 @@ namespace EllaNex.EvvinexCharts
 					if((12.0f*(h+2))>Mine.Height)
 						Mine.Height=(12.0f*(h+2));
 				
-					if(Mine.Bottom>(float)GraphOrigin.Y)  //off the screen, or too small
+					if(Mine.Bottom>GraphOrigin.Y)  //off the screen, or too small
 						return;
 
 					if(Mine.Width<24)  //off the screen, or too small
@@ -1784,7 +1784,7 @@ namespace EllaNex.EvvinexCharts
 				
 					// A bottom-anchored legend is skipped when it would rise above the top of the
 					// plot, rather than when it falls below.
-					if(Mine.Top<(float)GraphExtent.Y)  //off the screen, or too small
+					if(Mine.Top<GraphExtent.Y)  //off the screen, or too small
 						return;
 
 					if(Mine.Width<24)  //off the screen, or too small
@@ -1980,7 +1980,7 @@ namespace EllaNex.EvvinexCharts
 					if((12.0f*(h+2))>Mine.Height)
 						Mine.Height=(12.0f*(h+2));
 				
-					if(Mine.Top<(float)GraphExtent.Y)  //off the screen, or too small
+					if(Mine.Top<GraphExtent.Y)  //off the screen, or too small
 						return;
 
 					if(Mine.Width<24)  //off the screen, or too small
@@ -2160,7 +2160,7 @@ namespace EllaNex.EvvinexCharts
 					Size_x=LegendSizeX;
 					Size_y=12*(YSeries.Count+1);
 
-					xc=((float)GraphExtent.X-(float)GraphOrigin.X-Size_x)/2+(float)GraphOrigin.X;  //center
+					xc=(GraphExtent.X-GraphOrigin.X-Size_x)/2+GraphOrigin.X;  //center
 					yc=GraphOrigin.Y-Size_y-12-5.5f;	//bottom-center
 
 					//bottom legend area
@@ -2176,7 +2176,7 @@ namespace EllaNex.EvvinexCharts
 					if((12.0f*(h+2))>Mine.Height)
 						Mine.Height=(12.0f*(h+2));
 				
-					if(Mine.Top<(float)GraphExtent.Y)  //off the screen, or too small
+					if(Mine.Top<GraphExtent.Y)  //off the screen, or too small
 						return;
 
 					if(Mine.Width<24)  //off the screen, or too small

@@ -705,15 +705,15 @@ namespace EllaNex.EvvinexCharts
 					//the x width of the legend comes from LegendSizeX
 					sizex = LegendSizeX;
 					//the height is dependent on the number of data sets that are drawn
-					sizey = 12.0f * ((float) YSeries.Count + 1);
+					sizey = 12.0f * (YSeries.Count + 1);
 					//determine its upper left hand corner
-					x = ((float) GraphExtent.X - (float) GraphOrigin.X - sizex)/2f + (float) GraphOrigin.X;
+					x = (GraphExtent.X - GraphOrigin.X - sizex)/2f + GraphOrigin.X;
 					// The plot runs horizontally from GraphOrigin.X to GraphExtent.X and
 					// vertically from GraphExtent.Y (top) down to GraphOrigin.Y (the x-axis). For
 					// example, with GraphOrigin.X 50, GraphExtent.X 450 and a width of 100, x =
 					// (450 - 50 - 100)/2 + 50 = 200. The legend then spans 200..300, centred on
 					// 250, the middle of 50..450.
-					y = (float) GraphExtent.Y + 5;
+					y = GraphExtent.Y + 5;
 					//create the rectangle object for the outline of the legend
 
 					rect1 = new RectangleF(x,y,sizex,sizey);
@@ -727,8 +727,8 @@ namespace EllaNex.EvvinexCharts
 					// series and a bottom row for the rounded corners. With 3 series, sizey is 48
 					// and the height becomes 60; with no series it becomes 24, just the title and
 					// the bottom caps.
-					if (12.0f*((float) numSeries + 2.0f) > rect1.Height)
-						rect1.Height = 12.0f*((float) numSeries + 2.0f);
+					if (12.0f*(numSeries + 2.0f) > rect1.Height)
+						rect1.Height = 12.0f*(numSeries + 2.0f);
 
 					//if the graph trips over the x-axis or is too small, do not draw it
 					if (rect1.Bottom > GraphOrigin.Y)
@@ -801,9 +801,9 @@ namespace EllaNex.EvvinexCharts
 						// Row i sits at rect1.Top + (i+1)*12, so row 0 starts right under the
 						// title row. The last series row ends at rect1.Top + (n+1)*12, where the
 						// bottom caps begin.
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + i)*12.0f,rect1.Width  - 24,12f);
 						// The series' own alpha is dropped and LegAlpha is used, so the symbol
 						// matches the rest of the legend.
 						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
@@ -914,9 +914,9 @@ namespace EllaNex.EvvinexCharts
 
 					//create rects one final time, one for below
 					//the last item in the legend
-					rect3 = new RectangleF(rect1.Left,rect1.Top + ((float) numSeries + 1)*12.0f,12f, 12);
+					rect3 = new RectangleF(rect1.Left,rect1.Top + (numSeries + 1)*12.0f,12f, 12);
 					rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f, 12);
-					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + ((float) numSeries + 1)*12.0f,rect1.Width - 24, 12);
+					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (numSeries + 1)*12.0f,rect1.Width - 24, 12);
 
 					//do the pies on the left and right side of the bottom
 					g.FillPie(bg,rect3.Left + 0.1f,rect3.Top - 24f/2f + 0.1f,24f-0.2f,24f-0.2f,90f,90f);
@@ -937,9 +937,9 @@ namespace EllaNex.EvvinexCharts
 					//the x width of the legend comes from LegendSizeX
 					sizex = LegendSizeX;
 					//the height is dependent on the number of data sets that are drawn
-					sizey = 12.0f * ((float) YSeries.Count + 1);
+					sizey = 12.0f * (YSeries.Count + 1);
 					//determine its upper left hand corner
-					x = (float) GraphExtent.X - sizex - 5;
+					x = GraphExtent.X - sizex - 5;
 					// NE and NW start 5 px below the top of the plot and 5 px in from one side
 					// edge.
 					y = GraphExtent.Y + 5;
@@ -957,8 +957,8 @@ namespace EllaNex.EvvinexCharts
 					size1 = 12.0f;
 
 					//make sure the legend is tall enough for all of its rows
-					if (12.0f*((float) numSeries + 2.0f) > rect1.Height)
-						rect1.Height = 12.0f*((float) numSeries + 2.0f);
+					if (12.0f*(numSeries + 2.0f) > rect1.Height)
+						rect1.Height = 12.0f*(numSeries + 2.0f);
 
 					//if the graph trips over the x-axis or is too small, do not draw it
 					if (rect1.Bottom > GraphOrigin.Y)
@@ -1003,9 +1003,9 @@ namespace EllaNex.EvvinexCharts
 					//iterate through all of the data sets and draw the actual legend
 					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + i)*12.0f,rect1.Width  - 24,12f);
 						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 
 						//fill the middle content and the bottom-left and bottom-right corners with background color
@@ -1099,9 +1099,9 @@ namespace EllaNex.EvvinexCharts
 
 					//create rects one final time, one for below
 					//the last item in the legend
-					rect3 = new RectangleF(rect1.Left,rect1.Top + ((float) numSeries + 1)*12.0f,12f, 12);
+					rect3 = new RectangleF(rect1.Left,rect1.Top + (numSeries + 1)*12.0f,12f, 12);
 					rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f, 12);
-					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + ((float) numSeries + 1)*12.0f,rect1.Width - 24, 12);
+					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (numSeries + 1)*12.0f,rect1.Width - 24, 12);
 
 					//do the pies on the left and right side of the bottom
 					g.FillPie(bg,rect3.Left + 0.1f,rect3.Top - 24f/2f + 0.1f,24f-0.2f,24f-0.2f,90f,90f);
@@ -1118,9 +1118,9 @@ namespace EllaNex.EvvinexCharts
 					//the x width of the legend comes from LegendSizeX
 					sizex = LegendSizeX;
 					//the height is dependent on the number of data sets that are drawn
-					sizey = 12.0f * ((float) YSeries.Count + 1);
+					sizey = 12.0f * (YSeries.Count + 1);
 					//determine its upper left hand corner
-					x = (float) GraphOrigin.X + 5;
+					x = GraphOrigin.X + 5;
 					// NW starts 5 px right of GraphOrigin.X, mirroring NE.
 					y = GraphExtent.Y + 5;
 					//create the rectangle object for the outline of the legend
@@ -1137,8 +1137,8 @@ namespace EllaNex.EvvinexCharts
 					size1 = 12.0f;
 
 					//make sure the legend is tall enough for all of its rows
-					if (12.0f*((float) numSeries + 2.0f) > rect1.Height)
-						rect1.Height = 12.0f*((float) numSeries + 2.0f);
+					if (12.0f*(numSeries + 2.0f) > rect1.Height)
+						rect1.Height = 12.0f*(numSeries + 2.0f);
 
 					//if the graph trips over the x-axis or is too small, do not draw it
 					if (rect1.Bottom > GraphOrigin.Y)
@@ -1181,9 +1181,9 @@ namespace EllaNex.EvvinexCharts
 					//iterate through all of the data sets and draw the actual legend
 					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + i)*12.0f,rect1.Width  - 24,12f);
 						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
@@ -1276,9 +1276,9 @@ namespace EllaNex.EvvinexCharts
 
 					//create rects one final time, one for below
 					//the last item in the legend
-					rect3 = new RectangleF(rect1.Left,rect1.Top + ((float) numSeries + 1)*12.0f,12f, 12);
+					rect3 = new RectangleF(rect1.Left,rect1.Top + (numSeries + 1)*12.0f,12f, 12);
 					rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f, 12);
-					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + ((float) numSeries + 1)*12.0f,rect1.Width - 24, 12);
+					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (numSeries + 1)*12.0f,rect1.Width - 24, 12);
 
 					//do the pies on the left and right side of the bottom
 					g.FillPie(bg,rect3.Left + 0.1f,rect3.Top - 24f/2f + 0.1f,24f-0.2f,24f-0.2f,90f,90f);
@@ -1295,15 +1295,15 @@ namespace EllaNex.EvvinexCharts
 					//the x width of the legend comes from LegendSizeX
 					sizex = LegendSizeX;
 					//the height is dependent on the number of data sets that are drawn
-					sizey = 12.0f * ((float) YSeries.Count + 1);
+					sizey = 12.0f * (YSeries.Count + 1);
 					//determine its upper left hand corner
-					x = (float) GraphOrigin.X + 5;
+					x = GraphOrigin.X + 5;
 					// The legend is centred on the plot's height using sizey, before the height
 					// grows by one row. So the extra 12 px hang below the centre. For example,
 					// with GraphExtent.Y 20, GraphOrigin.Y 320 and 3 series: y = 20 + 150 - 24 =
 					// 146. The height then becomes 60, the bottom is 206, and the centre is 176
 					// against a plot middle of 170.
-					y = (float) GraphExtent.Y + ((float) GraphOrigin.Y - (float) GraphExtent.Y)/2f - sizey/2f + 0;
+					y = GraphExtent.Y + (GraphOrigin.Y - GraphExtent.Y)/2f - sizey/2f + 0;
 					//create the rectangle object for the outline of the legend
 
 					rect1 = new RectangleF(x,y,sizex,sizey);
@@ -1318,8 +1318,8 @@ namespace EllaNex.EvvinexCharts
 					size1 = 12.0f;
 
 					//make sure the legend is tall enough for all of its rows
-					if (12.0f*((float) numSeries + 2.0f) > rect1.Height)
-						rect1.Height = 12.0f*((float) numSeries + 2.0f);
+					if (12.0f*(numSeries + 2.0f) > rect1.Height)
+						rect1.Height = 12.0f*(numSeries + 2.0f);
 
 					//if the graph trips over the x-axis or is too small, do not draw it
 					if (rect1.Bottom > GraphOrigin.Y)
@@ -1362,9 +1362,9 @@ namespace EllaNex.EvvinexCharts
 					//iterate through all of the data sets and draw the actual legend
 					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + i)*12.0f,rect1.Width  - 24,12f);
 						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
@@ -1457,9 +1457,9 @@ namespace EllaNex.EvvinexCharts
 
 					//create rects one final time, one for below
 					//the last item in the legend
-					rect3 = new RectangleF(rect1.Left,rect1.Top + ((float) numSeries + 1)*12.0f,12f, 12);
+					rect3 = new RectangleF(rect1.Left,rect1.Top + (numSeries + 1)*12.0f,12f, 12);
 					rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f, 12);
-					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + ((float) numSeries + 1)*12.0f,rect1.Width - 24, 12);
+					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (numSeries + 1)*12.0f,rect1.Width - 24, 12);
 
 					//do the pies on the left and right side of the bottom
 					g.FillPie(bg,rect3.Left + 0.1f,rect3.Top - 24f/2f + 0.1f,24f-0.2f,24f-0.2f,90f,90f);
@@ -1476,12 +1476,12 @@ namespace EllaNex.EvvinexCharts
 					//the x width of the legend comes from LegendSizeX
 					sizex = LegendSizeX;
 					//the height is dependent on the number of data sets that are drawn
-					sizey = 12.0f * ((float) YSeries.Count + 1);
+					sizey = 12.0f * (YSeries.Count + 1);
 					//determine its upper left hand corner
-					x = (float) GraphExtent.X - 5 - sizex;
+					x = GraphExtent.X - 5 - sizex;
 					// East mirrors West horizontally: 5 px in from the right edge, centred
 					// vertically on sizey.
-					y = (float) GraphExtent.Y + ((float) GraphOrigin.Y - (float) GraphExtent.Y)/2f - sizey/2f + 0;
+					y = GraphExtent.Y + (GraphOrigin.Y - GraphExtent.Y)/2f - sizey/2f + 0;
 					//create the rectangle object for the outline of the legend
 
 					rect1 = new RectangleF(x,y,sizex,sizey);
@@ -1496,8 +1496,8 @@ namespace EllaNex.EvvinexCharts
 					size1 = 12.0f;
 
 					//make sure the legend is tall enough for all of its rows
-					if (12.0f*((float) numSeries + 2.0f) > rect1.Height)
-						rect1.Height = 12.0f*((float) numSeries + 2.0f);
+					if (12.0f*(numSeries + 2.0f) > rect1.Height)
+						rect1.Height = 12.0f*(numSeries + 2.0f);
 
 					//if the graph trips over the x-axis or is too small, do not draw it
 					if (rect1.Bottom > GraphOrigin.Y)
@@ -1540,9 +1540,9 @@ namespace EllaNex.EvvinexCharts
 					//iterate through all of the data sets and draw the actual legend
 					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + i)*12.0f,rect1.Width  - 24,12f);
 						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
@@ -1635,9 +1635,9 @@ namespace EllaNex.EvvinexCharts
 
 					//create rects one final time, one for below
 					//the last item in the legend
-					rect3 = new RectangleF(rect1.Left,rect1.Top + ((float) numSeries + 1)*12.0f,12f, 12);
+					rect3 = new RectangleF(rect1.Left,rect1.Top + (numSeries + 1)*12.0f,12f, 12);
 					rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f, 12);
-					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + ((float) numSeries + 1)*12.0f,rect1.Width - 24, 12);
+					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (numSeries + 1)*12.0f,rect1.Width - 24, 12);
 
 					//do the pies on the left and right side of the bottom
 					g.FillPie(bg,rect3.Left + 0.1f,rect3.Top - 24f/2f + 0.1f,24f-0.2f,24f-0.2f,90f,90f);
@@ -1654,15 +1654,15 @@ namespace EllaNex.EvvinexCharts
 					//the x width of the legend comes from LegendSizeX
 					sizex = LegendSizeX;
 					//the height is dependent on the number of data sets that are drawn
-					sizey = 12.0f * ((float) YSeries.Count + 1);
+					sizey = 12.0f * (YSeries.Count + 1);
 					//determine its upper left hand corner
-					x = (float) GraphOrigin.X + 5;
+					x = GraphOrigin.X + 5;
 					// The top is placed from sizey, before the height grows by 12. So the final
 					// bottom edge is GraphOrigin.Y - 5.5, not GraphOrigin.Y - 17.5. For example,
 					// with GraphOrigin.Y 320 and 3 series: y = 320 - 48 - 17.5 = 254.5, the height
 					// becomes 60, and the bottom is 314.5. The lower positions test the top edge
 					// against GraphExtent.Y instead of the bottom against the axis.
-					y = (float) GraphOrigin.Y - sizey - (7.5f+10);
+					y = GraphOrigin.Y - sizey - (7.5f+10);
 					//create the rectangle object for the outline of the legend
 
 					rect1 = new RectangleF(x,y,sizex,sizey);
@@ -1677,8 +1677,8 @@ namespace EllaNex.EvvinexCharts
 					size1 = 12.0f;
 
 					//make sure the legend is tall enough for all of its rows
-					if (12.0f*((float) numSeries + 2.0f) > rect1.Height)
-						rect1.Height = 12.0f*((float) numSeries + 2.0f);
+					if (12.0f*(numSeries + 2.0f) > rect1.Height)
+						rect1.Height = 12.0f*(numSeries + 2.0f);
 
 					//if the graph trips over the x-axis or is too small, do not draw it
 					if (rect1.Top < GraphExtent.Y)
@@ -1721,9 +1721,9 @@ namespace EllaNex.EvvinexCharts
 					//iterate through all of the data sets and draw the actual legend
 					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + i)*12.0f,rect1.Width  - 24,12f);
 						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
@@ -1816,9 +1816,9 @@ namespace EllaNex.EvvinexCharts
 
 					//create rects one final time, one for below
 					//the last item in the legend
-					rect3 = new RectangleF(rect1.Left,rect1.Top + ((float) numSeries + 1)*12.0f,12f, 12);
+					rect3 = new RectangleF(rect1.Left,rect1.Top + (numSeries + 1)*12.0f,12f, 12);
 					rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f, 12);
-					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + ((float) numSeries + 1)*12.0f,rect1.Width - 24, 12);
+					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (numSeries + 1)*12.0f,rect1.Width - 24, 12);
 
 					//do the pies on the left and right side of the bottom
 					g.FillPie(bg,rect3.Left + 0.1f,rect3.Top - 24f/2f + 0.1f,24f-0.2f,24f-0.2f,90f,90f);
@@ -1835,11 +1835,11 @@ namespace EllaNex.EvvinexCharts
 					//the x width of the legend comes from LegendSizeX
 					sizex = LegendSizeX;
 					//the height is dependent on the number of data sets that are drawn
-					sizey = 12.0f * ((float) YSeries.Count + 1);
+					sizey = 12.0f * (YSeries.Count + 1);
 					//determine its upper left hand corner
-					x = (float) GraphExtent.X - 5 - sizex;
+					x = GraphExtent.X - 5 - sizex;
 					// SE mirrors SW horizontally, 5 px in from the right edge.
-					y = (float) GraphOrigin.Y - sizey - (7.5f+10);
+					y = GraphOrigin.Y - sizey - (7.5f+10);
 					//create the rectangle object for the outline of the legend
 
 					rect1 = new RectangleF(x,y,sizex,sizey);
@@ -1854,8 +1854,8 @@ namespace EllaNex.EvvinexCharts
 					size1 = 12.0f;
 
 					//make sure the legend is tall enough for all of its rows
-					if (12.0f*((float) numSeries + 2.0f) > rect1.Height)
-						rect1.Height = 12.0f*((float) numSeries + 2.0f);
+					if (12.0f*(numSeries + 2.0f) > rect1.Height)
+						rect1.Height = 12.0f*(numSeries + 2.0f);
 
 					//if the graph trips over the x-axis or is too small, do not draw it
 					if (rect1.Top < GraphExtent.Y)
@@ -1898,9 +1898,9 @@ namespace EllaNex.EvvinexCharts
 					//iterate through all of the data sets and draw the actual legend
 					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + i)*12.0f,rect1.Width  - 24,12f);
 						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
@@ -1993,9 +1993,9 @@ namespace EllaNex.EvvinexCharts
 
 					//create rects one final time, one for below
 					//the last item in the legend
-					rect3 = new RectangleF(rect1.Left,rect1.Top + ((float) numSeries + 1)*12.0f,12f, 12);
+					rect3 = new RectangleF(rect1.Left,rect1.Top + (numSeries + 1)*12.0f,12f, 12);
 					rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f, 12);
-					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + ((float) numSeries + 1)*12.0f,rect1.Width - 24, 12);
+					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (numSeries + 1)*12.0f,rect1.Width - 24, 12);
 
 					//do the pies on the left and right side of the bottom
 					g.FillPie(bg,rect3.Left + 0.1f,rect3.Top - 24f/2f + 0.1f,24f-0.2f,24f-0.2f,90f,90f);
@@ -2011,12 +2011,12 @@ namespace EllaNex.EvvinexCharts
 					//the x width of the legend comes from LegendSizeX
 					sizex = LegendSizeX;
 					//the height is dependent on the number of data sets that are drawn
-					sizey = 12.0f * ((float) YSeries.Count + 1);
+					sizey = 12.0f * (YSeries.Count + 1);
 					//determine its upper left hand corner
-					x = ((float) GraphExtent.X - (float) GraphOrigin.X - sizex)/2f + (float) GraphOrigin.X;
+					x = (GraphExtent.X - GraphOrigin.X - sizex)/2f + GraphOrigin.X;
 					// South centres horizontally like North and sits above the x-axis like SW and
 					// SE.
-					y = (float) GraphOrigin.Y - sizey - (7.5f+10);
+					y = GraphOrigin.Y - sizey - (7.5f+10);
 					//create the rectangle object for the outline of the legend
 
 					rect1 = new RectangleF(x,y,sizex,sizey);
@@ -2029,8 +2029,8 @@ namespace EllaNex.EvvinexCharts
 					size1 = 12.0f;
 
 					//make sure the legend is tall enough for all of its rows
-					if (12.0f*((float) numSeries + 2.0f) > rect1.Height)
-						rect1.Height = 12.0f*((float) numSeries + 2.0f);
+					if (12.0f*(numSeries + 2.0f) > rect1.Height)
+						rect1.Height = 12.0f*(numSeries + 2.0f);
 
 					//if the graph trips over the x-axis or is too small, do not draw it
 					if (rect1.Top < GraphExtent.Y)
@@ -2075,9 +2075,9 @@ namespace EllaNex.EvvinexCharts
 					//iterate through all of the data sets and draw the actual legend
 					for (i = 0;i<numSeries;i++)
 					{
-						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + (float) i)*12.0f,12f,12f);
+						rect3 = new RectangleF(rect1.Left,rect1.Top + (1 + i)*12.0f,12f,12f);
 						rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f,12f);
-						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + (float) i)*12.0f,rect1.Width  - 24,12f);
+						rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (1 + i)*12.0f,rect1.Width  - 24,12f);
 						temp = new SolidBrush(Color.FromArgb(LegAlpha,((BarSeries) YSeries[i]).Color.R,((BarSeries) YSeries[i]).Color.G,((BarSeries) YSeries[i]).Color.B));
 						//fill the middle content and the bottom-left and bottom-right corners with background color
 						g.FillRectangle(bg,rect3.Left,rect3.Top,rect3.Width,rect3.Height + 1f);
@@ -2170,9 +2170,9 @@ namespace EllaNex.EvvinexCharts
 
 					//create rects one final time, one for below
 					//the last item in the legend
-					rect3 = new RectangleF(rect1.Left,rect1.Top + ((float) numSeries + 1)*12.0f,12f, 12);
+					rect3 = new RectangleF(rect1.Left,rect1.Top + (numSeries + 1)*12.0f,12f, 12);
 					rect4 = new RectangleF(rect1.Right - 12f,rect3.Top,12f, 12);
-					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + ((float) numSeries + 1)*12.0f,rect1.Width - 24, 12);
+					rect2 = new RectangleF(rect1.Left + 12f,rect1.Top + (numSeries + 1)*12.0f,rect1.Width - 24, 12);
 
 					//do the pies on the left and right side of the bottom
 					g.FillPie(bg,rect3.Left + 0.1f,rect3.Top - 24f/2f + 0.1f,24f-0.2f,24f-0.2f,90f,90f);
