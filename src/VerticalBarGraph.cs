@@ -683,7 +683,7 @@ namespace EllaNex.EvvinexCharts
 			RectangleF rect2,rect3;
 			RectangleF rect4;
 			int numSeries;
-			Font metric2, metric;
+			Font itemFont, titleFont;
 			int i;
 			float x_f,y_f;
 			Pen pen;
@@ -744,11 +744,11 @@ namespace EllaNex.EvvinexCharts
 						return;
 
 					//create the temporary fonts to be used
-					metric2 = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
+					itemFont = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
 					// The title font is 9.25 pt bold and the item font is 10 pt regular. Both must
 					// fit 12 px rows; a larger size0 would be clipped by the rows rather than
 					// making them taller.
-					metric = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
+					titleFont = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
 
 					//create a rectangle for the top left side of the legend (rounded border)
 					rect3 = new RectangleF(rect1.Left,rect1.Top,12f,size1);
@@ -784,7 +784,7 @@ namespace EllaNex.EvvinexCharts
 						g.FillPie(bg,rect4.Left - 12f + 0.1f,rect4.Top + 0.1f,24f - 0.2f, 24f - 0.2f,270f,90f);
 					}
 					//draw the title of the legend (basically just Legend)
-					g.DrawString("Legend",metric,br,rect2,format2);
+					g.DrawString("Legend",titleFont,br,rect2,format2);
 					//First off, draw the rounded surround
 					g.DrawArc(new Pen(br,1f),rect3.Left,rect3.Top,24f,24f,180,90);
 					// This top edge runs from rect2's top-left to rect4's top-left. Those are
@@ -907,7 +907,7 @@ namespace EllaNex.EvvinexCharts
 						}
 						// The name is drawn in the middle cell, LegendSizeX - 24 wide. Longer
 						// names end in an ellipsis rather than wrapping into the next row.
-						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, itemFont, br,rect2,format);
 							
 
 					}
@@ -971,8 +971,8 @@ namespace EllaNex.EvvinexCharts
 						return;
 
 					//create the temporary fonts to be used
-					metric2 = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
-					metric = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
+					itemFont = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
+					titleFont = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
 
 					//create a rectangle for the top left side of the legend (rounded border)
 					rect3 = new RectangleF(rect1.Left,rect1.Top,12f,size1);
@@ -994,7 +994,7 @@ namespace EllaNex.EvvinexCharts
 						g.FillPie(bg,rect4.Left - 12f + 0.1f,rect4.Top + 0.1f,24f - 0.2f, 24f - 0.2f,270f,90f);
 					}
 					//draw the title of the legend (basically just Legend)
-					g.DrawString("Legend",metric,br,rect2,format2);
+					g.DrawString("Legend",titleFont,br,rect2,format2);
 					//First off, draw the rounded surround
 					g.DrawArc(new Pen(br,1f),rect3.Left,rect3.Top,24f,24f,180,90);
 					g.DrawLine(new Pen(br),rect2.Location,rect4.Location);
@@ -1092,7 +1092,7 @@ namespace EllaNex.EvvinexCharts
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, itemFont, br,rect2,format);
 							
 
 					}
@@ -1149,8 +1149,8 @@ namespace EllaNex.EvvinexCharts
 						return;
 
 					//create the temporary fonts to be used
-					metric2 = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
-					metric = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
+					itemFont = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
+					titleFont = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
 
 					//create a rectangle for the top left side of the legend (rounded border)
 					rect3 = new RectangleF(rect1.Left,rect1.Top,12f,size1);
@@ -1172,7 +1172,7 @@ namespace EllaNex.EvvinexCharts
 						g.FillPie(bg,rect4.Left - 12f + 0.1f,rect4.Top + 0.1f,24f - 0.2f, 24f - 0.2f,270f,90f);
 					}
 					//draw the title of the legend (basically just Legend)
-					g.DrawString("Legend",metric,br,rect2,format2);
+					g.DrawString("Legend",titleFont,br,rect2,format2);
 					//First off, draw the rounded surround
 					g.DrawArc(new Pen(br,1f),rect3.Left,rect3.Top,24f,24f,180,90);
 					g.DrawLine(new Pen(br),rect2.Location,rect4.Location);
@@ -1269,7 +1269,7 @@ namespace EllaNex.EvvinexCharts
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, itemFont, br,rect2,format);
 							
 
 					}
@@ -1330,8 +1330,8 @@ namespace EllaNex.EvvinexCharts
 						return;
 
 					//create the temporary fonts to be used
-					metric2 = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
-					metric = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
+					itemFont = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
+					titleFont = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
 
 					//create a rectangle for the top left side of the legend (rounded border)
 					rect3 = new RectangleF(rect1.Left,rect1.Top,12f,size1);
@@ -1353,7 +1353,7 @@ namespace EllaNex.EvvinexCharts
 						g.FillPie(bg,rect4.Left - 12f + 0.1f,rect4.Top + 0.1f,24f - 0.2f, 24f - 0.2f,270f,90f);
 					}
 					//draw the title of the legend (basically just Legend)
-					g.DrawString("Legend",metric,br,rect2,format2);
+					g.DrawString("Legend",titleFont,br,rect2,format2);
 					//First off, draw the rounded surround
 					g.DrawArc(new Pen(br,1f),rect3.Left,rect3.Top,24f,24f,180,90);
 					g.DrawLine(new Pen(br),rect2.Location,rect4.Location);
@@ -1450,7 +1450,7 @@ namespace EllaNex.EvvinexCharts
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, itemFont, br,rect2,format);
 							
 
 					}
@@ -1508,8 +1508,8 @@ namespace EllaNex.EvvinexCharts
 						return;
 
 					//create the temporary fonts to be used
-					metric2 = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
-					metric = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
+					itemFont = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
+					titleFont = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
 
 					//create a rectangle for the top left side of the legend (rounded border)
 					rect3 = new RectangleF(rect1.Left,rect1.Top,12f,size1);
@@ -1531,7 +1531,7 @@ namespace EllaNex.EvvinexCharts
 						g.FillPie(bg,rect4.Left - 12f + 0.1f,rect4.Top + 0.1f,24f - 0.2f, 24f - 0.2f,270f,90f);
 					}
 					//draw the title of the legend (basically just Legend)
-					g.DrawString("Legend",metric,br,rect2,format2);
+					g.DrawString("Legend",titleFont,br,rect2,format2);
 					//First off, draw the rounded surround
 					g.DrawArc(new Pen(br,1f),rect3.Left,rect3.Top,24f,24f,180,90);
 					g.DrawLine(new Pen(br),rect2.Location,rect4.Location);
@@ -1628,7 +1628,7 @@ namespace EllaNex.EvvinexCharts
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, itemFont, br,rect2,format);
 							
 
 					}
@@ -1689,8 +1689,8 @@ namespace EllaNex.EvvinexCharts
 						return;
 
 					//create the temporary fonts to be used
-					metric2 = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
-					metric = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
+					itemFont = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
+					titleFont = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
 
 					//create a rectangle for the top left side of the legend (rounded border)
 					rect3 = new RectangleF(rect1.Left,rect1.Top,12f,size1);
@@ -1712,7 +1712,7 @@ namespace EllaNex.EvvinexCharts
 						g.FillPie(bg,rect4.Left - 12f + 0.1f,rect4.Top + 0.1f,24f - 0.2f, 24f - 0.2f,270f,90f);
 					}
 					//draw the title of the legend (basically just Legend)
-					g.DrawString("Legend",metric,br,rect2,format2);
+					g.DrawString("Legend",titleFont,br,rect2,format2);
 					//First off, draw the rounded surround
 					g.DrawArc(new Pen(br,1f),rect3.Left,rect3.Top,24f,24f,180,90);
 					g.DrawLine(new Pen(br),rect2.Location,rect4.Location);
@@ -1809,7 +1809,7 @@ namespace EllaNex.EvvinexCharts
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, itemFont, br,rect2,format);
 							
 
 					}
@@ -1866,8 +1866,8 @@ namespace EllaNex.EvvinexCharts
 						return;
 
 					//create the temporary fonts to be used
-					metric2 = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
-					metric = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
+					itemFont = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
+					titleFont = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
 
 					//create a rectangle for the top left side of the legend (rounded border)
 					rect3 = new RectangleF(rect1.Left,rect1.Top,12f,size1);
@@ -1889,7 +1889,7 @@ namespace EllaNex.EvvinexCharts
 						g.FillPie(bg,rect4.Left - 12f + 0.1f,rect4.Top + 0.1f,24f - 0.2f, 24f - 0.2f,270f,90f);
 					}
 					//draw the title of the legend (basically just Legend)
-					g.DrawString("Legend",metric,br,rect2,format2);
+					g.DrawString("Legend",titleFont,br,rect2,format2);
 					//First off, draw the rounded surround
 					g.DrawArc(new Pen(br,1f),rect3.Left,rect3.Top,24f,24f,180,90);
 					g.DrawLine(new Pen(br),rect2.Location,rect4.Location);
@@ -1986,7 +1986,7 @@ namespace EllaNex.EvvinexCharts
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, itemFont, br,rect2,format);
 							
 
 					}
@@ -2043,8 +2043,8 @@ namespace EllaNex.EvvinexCharts
 						return;
 
 					//create the temporary fonts to be used
-					metric2 = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
-					metric = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
+					itemFont = new Font(FontFamily.GenericSansSerif.Name,size0,FontStyle.Regular,GraphicsUnit.Point);
+					titleFont = new Font(FontFamily.GenericSansSerif.Name,size0 - 0.75f,FontStyle.Bold,GraphicsUnit.Point);
 
 					//create a rectangle for the top left side of the legend (rounded border)
 					rect3 = new RectangleF(rect1.Left,rect1.Top,12f,size1);
@@ -2066,7 +2066,7 @@ namespace EllaNex.EvvinexCharts
 						g.FillPie(bg,rect4.Left - 12f + 0.1f,rect4.Top + 0.1f,24f - 0.2f, 24f - 0.2f,270f,90f);
 					}
 					//draw the title of the legend (basically just Legend)
-					g.DrawString("Legend",metric,br,rect2,format2);
+					g.DrawString("Legend",titleFont,br,rect2,format2);
 					//First off, draw the rounded surround
 					g.DrawArc(new Pen(br,1f),rect3.Left,rect3.Top,24f,24f,180,90);
 					g.DrawLine(new Pen(br),rect2.Location,rect4.Location);
@@ -2163,7 +2163,7 @@ namespace EllaNex.EvvinexCharts
 								g.FillEllipse(temp,rect3.Left + (rect3.Right - rect3.Left)*0.1666f,rect3.Top + (rect3.Bottom - rect3.Top)*0.1666f,8f,8f);
 								break;
 						}
-						g.DrawString(((BarSeries) YSeries[i]).Name, metric2, br,rect2,format);
+						g.DrawString(((BarSeries) YSeries[i]).Name, itemFont, br,rect2,format);
 							
 
 					}
