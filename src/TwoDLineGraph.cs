@@ -771,8 +771,7 @@ namespace EllaNex.EvvinexCharts
 			Font tFont2;
 
 			
-			LegendPosition legPos = LegPosition;
-			switch(legPos)
+			switch(LegPosition)
 			{
 				// Any position without its own case draws no legend.
 				default:
